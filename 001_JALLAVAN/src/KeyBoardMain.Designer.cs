@@ -1,0 +1,1212 @@
+namespace JALLAVAN
+{
+    public partial class KeyBoardMain : System.Windows.Forms.UserControl
+    {
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing && ( components != null ) )
+            {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+        #region Component Designer generated code
+        private void InitializeComponent() 
+        {
+            this.components = new System.ComponentModel.Container();
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(JALLAVAN.KeyBoardMain));
+            this.picMain = new System.Windows.Forms.PictureBox();
+            this.labVer = new System.Windows.Forms.Label();
+            this.btnShiftR = new Common.ImageButton();
+            this.btnShiftL = new Common.ImageButton();
+            this.btnQI = new Common.ImageButton();
+            this.btndowndot = new Common.ImageButton();
+            this.btnComma = new Common.ImageButton();
+            this.btnM = new Common.ImageButton();
+            this.btnN = new Common.ImageButton();
+            this.btnB = new Common.ImageButton();
+            this.btnV = new Common.ImageButton();
+            this.btnC = new Common.ImageButton();
+            this.btnX = new Common.ImageButton();
+            this.btnZ = new Common.ImageButton();
+            this.btnReturn = new Common.ImageButton();
+            this.btnKeyboardHook = new Common.ImageButton();
+            this.btnPad1 = new Common.ImageButton();
+            this.btnSlashR = new Common.ImageButton();
+            this.btnUp = new Common.ImageButton();
+            this.btnPadEnter = new Common.ImageButton();
+            this.btnPadAdd = new Common.ImageButton();
+            this.btnPad0 = new Common.ImageButton();
+            this.btnSpace = new Common.ImageButton();
+            this.btnCtrlR = new Common.ImageButton();
+            this.btnCtrlL = new Common.ImageButton();
+            this.btnCaps = new Common.ImageButton();
+            this.btnTab = new Common.ImageButton();
+            this.btnPaddot = new Common.ImageButton();
+            this.btnRight = new Common.ImageButton();
+            this.btnDown = new Common.ImageButton();
+            this.btnLeft = new Common.ImageButton();
+            this.btndadUp = new Common.ImageButton();
+            this.btnApp = new Common.ImageButton();
+            this.btnAltR = new Common.ImageButton();
+            this.btnLAlt = new Common.ImageButton();
+            this.btnWinL = new Common.ImageButton();
+            this.btnPad3 = new Common.ImageButton();
+            this.btnPad2 = new Common.ImageButton();
+            this.btnPad6 = new Common.ImageButton();
+            this.btnPad5 = new Common.ImageButton();
+            this.btnPad4 = new Common.ImageButton();
+            this.btntopdot = new Common.ImageButton();
+            this.btnSemicolon = new Common.ImageButton();
+            this.btnL = new Common.ImageButton();
+            this.btnK = new Common.ImageButton();
+            this.btnJ = new Common.ImageButton();
+            this.btnH = new Common.ImageButton();
+            this.btnG = new Common.ImageButton();
+            this.btnF = new Common.ImageButton();
+            this.btnD = new Common.ImageButton();
+            this.btnS = new Common.ImageButton();
+            this.btnA = new Common.ImageButton();
+            this.btnPad9 = new Common.ImageButton();
+            this.btnPad8 = new Common.ImageButton();
+            this.btnPad7 = new Common.ImageButton();
+            this.btnPgDn = new Common.ImageButton();
+            this.btnEnd = new Common.ImageButton();
+            this.btnDelete = new Common.ImageButton();
+            this.btnBracketL = new Common.ImageButton();
+            this.btnAn = new Common.ImageButton();
+            this.btnP = new Common.ImageButton();
+            this.btnO = new Common.ImageButton();
+            this.btnI = new Common.ImageButton();
+            this.btnU = new Common.ImageButton();
+            this.btnY = new Common.ImageButton();
+            this.btnT = new Common.ImageButton();
+            this.btnQ = new Common.ImageButton();
+            this.btnR = new Common.ImageButton();
+            this.btnE = new Common.ImageButton();
+            this.btnW = new Common.ImageButton();
+            this.btnJian = new Common.ImageButton();
+            this.btnChe = new Common.ImageButton();
+            this.btnChu = new Common.ImageButton();
+            this.btnNum = new Common.ImageButton();
+            this.btnHome = new Common.ImageButton();
+            this.btnIns = new Common.ImageButton();
+            this.btnBack = new Common.ImageButton();
+            this.btn12 = new Common.ImageButton();
+            this.btn11 = new Common.ImageButton();
+            this.btn0 = new Common.ImageButton();
+            this.btn9 = new Common.ImageButton();
+            this.btn8 = new Common.ImageButton();
+            this.btn7 = new Common.ImageButton();
+            this.btn6 = new Common.ImageButton();
+            this.btn5 = new Common.ImageButton();
+            this.btn4 = new Common.ImageButton();
+            this.btn3 = new Common.ImageButton();
+            this.btn2 = new Common.ImageButton();
+            this.btn1 = new Common.ImageButton();
+            this.btnUpdot = new Common.ImageButton();
+            this.btnPause = new Common.ImageButton();
+            this.btnScroll = new Common.ImageButton();
+            this.btnPsc = new Common.ImageButton();
+            this.btnF12 = new Common.ImageButton();
+            this.btnF11 = new Common.ImageButton();
+            this.btnF10 = new Common.ImageButton();
+            this.btnF9 = new Common.ImageButton();
+            this.btnF8 = new Common.ImageButton();
+            this.btnF7 = new Common.ImageButton();
+            this.btnF6 = new Common.ImageButton();
+            this.btnF5 = new Common.ImageButton();
+            this.btnF4 = new Common.ImageButton();
+            this.btnF3 = new Common.ImageButton();
+            this.btnF2 = new Common.ImageButton();
+            this.btnF1 = new Common.ImageButton();
+            this.btnESC = new Common.ImageButton();
+            this.btnMin = new Common.PictureBoxEx();
+            this.btnClose = new Common.PictureBoxEx();
+            this.BtnVison = new Common.PictureBoxEx();
+            this.BtnLight = new Common.ImageButton();
+            this.BtnProfile = new Common.ImageButton();
+            this.BtnKeySetting = new Common.ImageButton();
+            this.imageButton1 = new Common.ImageButton();
+            this.imageButton2 = new Common.ImageButton();
+            this.imageButton3 = new Common.ImageButton();
+            this.imageButton4 = new Common.ImageButton();
+            this.ReSet = new Common.ImageButton();
+            this.BTNOK = new Common.ImageButton();
+            this.labFW = new System.Windows.Forms.Label();
+            this.pictureDecive = new System.Windows.Forms.PictureBox();
+            this.btnDisable = new Common.ImageButton();
+            this.BtnTipsLED = new Common.ImageButton();
+            this.pictureBoxNum = new System.Windows.Forms.PictureBox();
+            this.pictureWinlock = new System.Windows.Forms.PictureBox();
+            this.pictureBoxScoll = new System.Windows.Forms.PictureBox();
+            this.pictureCaps = new System.Windows.Forms.PictureBox();
+            this.灯光设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.提示能设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemNormal = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemTipsKey = new System.Windows.Forms.ToolStripMenuItem();
+            this.LightMenuStrip = new Common.ContextMenuStrip(this.components);
+            this.contextMenuStrip1 = new Common.ContextMenuStrip(this.components);
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.pictureBoxEx1 = new Common.PictureBoxEx();
+            ((System.ComponentModel.ISupportInitialize)(this.picMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnShiftR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnShiftL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnQI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btndowndot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnComma)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnN)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnX)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnZ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnReturn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnKeyboardHook)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSlashR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPadEnter)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPadAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSpace)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCtrlR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCtrlL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCaps)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnTab)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPaddot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnRight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDown)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnLeft)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btndadUp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnApp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnAltR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnLAlt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnWinL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btntopdot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnSemicolon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnK)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnJ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnH)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnG)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnD)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnS)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPad7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPgDn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDelete)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBracketL)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnAn)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnP)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnO)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnU)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnT)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnQ)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnR)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnE)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnW)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnJian)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnChe)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnChu)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnNum)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnHome)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnIns)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnBack)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn0)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnUpdot)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPause)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnScroll)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnPsc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnF1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnESC)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnMin)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnClose)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnVison)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnLight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnProfile)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnKeySetting)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButton1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButton2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButton3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageButton4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ReSet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BTNOK)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureDecive)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnDisable)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.BtnTipsLED)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxNum)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureWinlock)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxScoll)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureCaps)).BeginInit();
+            this.LightMenuStrip.SuspendLayout();
+            this.contextMenuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxEx1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // picMain
+            // 
+            this.picMain.BackColor = System.Drawing.Color.Transparent;
+            this.picMain.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.picMain.Location = new System.Drawing.Point(0, 0);
+            this.picMain.Name = "picMain";
+            this.picMain.Size = new System.Drawing.Size(1001, 661);
+            this.picMain.TabIndex = 0;
+            this.picMain.TabStop = false;
+            this.picMain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.picMain_MouseDown);
+            // 
+            // labVer
+            // 
+            this.labVer.AutoSize = true;
+            this.labVer.BackColor = System.Drawing.Color.Transparent;
+            this.labVer.Font = new System.Drawing.Font("微软雅黑", 7F, System.Drawing.FontStyle.Bold);
+            this.labVer.ForeColor = System.Drawing.Color.DarkGray;
+            this.labVer.Location = new System.Drawing.Point(50, 598);
+            this.labVer.Name = "labVer";
+            this.labVer.Size = new System.Drawing.Size(29, 15);
+            this.labVer.TabIndex = 139;
+            this.labVer.Text = "V2.0";
+            // 
+            // btnShiftR
+            // 
+            this.btnShiftR.action = 0;
+            this.btnShiftR.BackColor = System.Drawing.Color.Transparent;
+            this.btnShiftR.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnShiftR.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnShiftR.DownImage = null;
+            this.btnShiftR.flag = 0;
+            this.btnShiftR.ForeColor = System.Drawing.Color.White;
+            this.btnShiftR.HoverImage = null;
+            this.btnShiftR.id = 0;
+            this.btnShiftR.IsSmall = false;
+            this.btnShiftR.Location = new System.Drawing.Point(550, 400);
+            this.btnShiftR.Name = "btnShiftR";
+            this.btnShiftR.NormalImage = null;
+            this.btnShiftR.Size = new System.Drawing.Size(95, 33);
+            this.btnShiftR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnShiftR.TabIndex = 110;
+            this.btnShiftR.TabStop = false;
+            this.btnShiftR.Tag = "86";
+            this.btnShiftR.temptag = ((byte)(10));
+            this.btnShiftR.Text = "SHIFT";
+            this.btnShiftR.ToolTipText = null;
+            this.btnShiftR.value = 181;
+            this.btnShiftR.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnShiftL
+            // 
+            this.btnShiftL.action = 0;
+            this.btnShiftL.BackColor = System.Drawing.Color.Transparent;
+            this.btnShiftL.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnShiftL.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnShiftL.DownImage = null;
+            this.btnShiftL.flag = 0;
+            this.btnShiftL.ForeColor = System.Drawing.Color.White;
+            this.btnShiftL.HoverImage = null;
+            this.btnShiftL.id = 0;
+            this.btnShiftL.IsSmall = false;
+            this.btnShiftL.Location = new System.Drawing.Point(61, 400);
+            this.btnShiftL.Name = "btnShiftL";
+            this.btnShiftL.NormalImage = null;
+            this.btnShiftL.Size = new System.Drawing.Size(77, 33);
+            this.btnShiftL.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnShiftL.TabIndex = 108;
+            this.btnShiftL.TabStop = false;
+            this.btnShiftL.Tag = "74";
+            this.btnShiftL.temptag = ((byte)(10));
+            this.btnShiftL.Text = "SHIFT";
+            this.btnShiftL.ToolTipText = null;
+            this.btnShiftL.value = 177;
+            this.btnShiftL.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnShiftL_MouseDown);
+            // 
+            // btnQI
+            // 
+            this.btnQI.action = 0;
+            this.btnQI.BackColor = System.Drawing.Color.Transparent;
+            this.btnQI.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnQI.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnQI.DownImage = null;
+            this.btnQI.flag = 0;
+            this.btnQI.ForeColor = System.Drawing.Color.White;
+            this.btnQI.HoverImage = null;
+            this.btnQI.id = 0;
+            this.btnQI.IsSmall = false;
+            this.btnQI.Location = new System.Drawing.Point(505, 400);
+            this.btnQI.Name = "btnQI";
+            this.btnQI.NormalImage = null;
+            this.btnQI.Size = new System.Drawing.Size(33, 33);
+            this.btnQI.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnQI.TabIndex = 89;
+            this.btnQI.TabStop = false;
+            this.btnQI.Tag = "84";
+            this.btnQI.temptag = ((byte)(10));
+            this.btnQI.Text = "/";
+            this.btnQI.ToolTipText = null;
+            this.btnQI.value = 56;
+            this.btnQI.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btndowndot
+            // 
+            this.btndowndot.action = 0;
+            this.btndowndot.BackColor = System.Drawing.Color.Transparent;
+            this.btndowndot.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btndowndot.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btndowndot.DownImage = null;
+            this.btndowndot.flag = 0;
+            this.btndowndot.ForeColor = System.Drawing.Color.White;
+            this.btndowndot.HoverImage = null;
+            this.btndowndot.id = 0;
+            this.btndowndot.IsSmall = false;
+            this.btndowndot.Location = new System.Drawing.Point(465, 400);
+            this.btndowndot.Name = "btndowndot";
+            this.btndowndot.NormalImage = null;
+            this.btndowndot.Size = new System.Drawing.Size(33, 33);
+            this.btndowndot.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btndowndot.TabIndex = 88;
+            this.btndowndot.TabStop = false;
+            this.btndowndot.Tag = "83";
+            this.btndowndot.temptag = ((byte)(10));
+            this.btndowndot.Text = ">";
+            this.btndowndot.ToolTipText = null;
+            this.btndowndot.value = 55;
+            this.btndowndot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnComma
+            // 
+            this.btnComma.action = 0;
+            this.btnComma.BackColor = System.Drawing.Color.Transparent;
+            this.btnComma.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnComma.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnComma.DownImage = null;
+            this.btnComma.flag = 0;
+            this.btnComma.ForeColor = System.Drawing.Color.White;
+            this.btnComma.HoverImage = null;
+            this.btnComma.id = 0;
+            this.btnComma.IsSmall = false;
+            this.btnComma.Location = new System.Drawing.Point(425, 400);
+            this.btnComma.Name = "btnComma";
+            this.btnComma.NormalImage = null;
+            this.btnComma.Size = new System.Drawing.Size(33, 33);
+            this.btnComma.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnComma.TabIndex = 87;
+            this.btnComma.TabStop = false;
+            this.btnComma.Tag = "82";
+            this.btnComma.temptag = ((byte)(10));
+            this.btnComma.Text = "<";
+            this.btnComma.ToolTipText = null;
+            this.btnComma.value = 54;
+            this.btnComma.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnM
+            // 
+            this.btnM.action = 0;
+            this.btnM.BackColor = System.Drawing.Color.Transparent;
+            this.btnM.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnM.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnM.DownImage = null;
+            this.btnM.flag = 0;
+            this.btnM.ForeColor = System.Drawing.Color.White;
+            this.btnM.HoverImage = null;
+            this.btnM.id = 0;
+            this.btnM.IsSmall = false;
+            this.btnM.Location = new System.Drawing.Point(386, 400);
+            this.btnM.Name = "btnM";
+            this.btnM.NormalImage = null;
+            this.btnM.Size = new System.Drawing.Size(33, 33);
+            this.btnM.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnM.TabIndex = 86;
+            this.btnM.TabStop = false;
+            this.btnM.Tag = "81";
+            this.btnM.temptag = ((byte)(10));
+            this.btnM.Text = "M";
+            this.btnM.ToolTipText = null;
+            this.btnM.value = 16;
+            this.btnM.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnN
+            // 
+            this.btnN.action = 0;
+            this.btnN.BackColor = System.Drawing.Color.Transparent;
+            this.btnN.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnN.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnN.DownImage = null;
+            this.btnN.flag = 0;
+            this.btnN.ForeColor = System.Drawing.Color.White;
+            this.btnN.HoverImage = null;
+            this.btnN.id = 0;
+            this.btnN.IsSmall = false;
+            this.btnN.Location = new System.Drawing.Point(347, 400);
+            this.btnN.Name = "btnN";
+            this.btnN.NormalImage = null;
+            this.btnN.Size = new System.Drawing.Size(33, 33);
+            this.btnN.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnN.TabIndex = 85;
+            this.btnN.TabStop = false;
+            this.btnN.Tag = "80";
+            this.btnN.temptag = ((byte)(10));
+            this.btnN.Text = "N";
+            this.btnN.ToolTipText = null;
+            this.btnN.value = 17;
+            this.btnN.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnB
+            // 
+            this.btnB.action = 0;
+            this.btnB.BackColor = System.Drawing.Color.Transparent;
+            this.btnB.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnB.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnB.DownImage = null;
+            this.btnB.flag = 0;
+            this.btnB.ForeColor = System.Drawing.Color.White;
+            this.btnB.HoverImage = null;
+            this.btnB.id = 0;
+            this.btnB.IsSmall = false;
+            this.btnB.Location = new System.Drawing.Point(306, 400);
+            this.btnB.Name = "btnB";
+            this.btnB.NormalImage = null;
+            this.btnB.Size = new System.Drawing.Size(33, 33);
+            this.btnB.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnB.TabIndex = 84;
+            this.btnB.TabStop = false;
+            this.btnB.Tag = "79";
+            this.btnB.temptag = ((byte)(10));
+            this.btnB.Text = "B";
+            this.btnB.ToolTipText = null;
+            this.btnB.value = 5;
+            this.btnB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnV
+            // 
+            this.btnV.action = 0;
+            this.btnV.BackColor = System.Drawing.Color.Transparent;
+            this.btnV.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnV.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnV.DownImage = null;
+            this.btnV.flag = 0;
+            this.btnV.ForeColor = System.Drawing.Color.White;
+            this.btnV.HoverImage = null;
+            this.btnV.id = 0;
+            this.btnV.IsSmall = false;
+            this.btnV.Location = new System.Drawing.Point(266, 400);
+            this.btnV.Name = "btnV";
+            this.btnV.NormalImage = null;
+            this.btnV.Size = new System.Drawing.Size(33, 33);
+            this.btnV.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnV.TabIndex = 83;
+            this.btnV.TabStop = false;
+            this.btnV.Tag = "78";
+            this.btnV.temptag = ((byte)(10));
+            this.btnV.Text = "V";
+            this.btnV.ToolTipText = null;
+            this.btnV.value = 25;
+            this.btnV.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnC
+            // 
+            this.btnC.action = 0;
+            this.btnC.BackColor = System.Drawing.Color.Transparent;
+            this.btnC.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnC.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnC.DownImage = null;
+            this.btnC.flag = 0;
+            this.btnC.ForeColor = System.Drawing.Color.White;
+            this.btnC.HoverImage = null;
+            this.btnC.id = 0;
+            this.btnC.IsSmall = false;
+            this.btnC.Location = new System.Drawing.Point(226, 400);
+            this.btnC.Name = "btnC";
+            this.btnC.NormalImage = null;
+            this.btnC.Size = new System.Drawing.Size(33, 33);
+            this.btnC.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnC.TabIndex = 82;
+            this.btnC.TabStop = false;
+            this.btnC.Tag = "77";
+            this.btnC.temptag = ((byte)(10));
+            this.btnC.Text = "C";
+            this.btnC.ToolTipText = null;
+            this.btnC.value = 6;
+            this.btnC.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnX
+            // 
+            this.btnX.action = 0;
+            this.btnX.BackColor = System.Drawing.Color.Transparent;
+            this.btnX.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnX.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnX.DownImage = null;
+            this.btnX.flag = 0;
+            this.btnX.ForeColor = System.Drawing.Color.White;
+            this.btnX.HoverImage = null;
+            this.btnX.id = 0;
+            this.btnX.IsSmall = false;
+            this.btnX.Location = new System.Drawing.Point(187, 400);
+            this.btnX.Name = "btnX";
+            this.btnX.NormalImage = null;
+            this.btnX.Size = new System.Drawing.Size(33, 33);
+            this.btnX.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnX.TabIndex = 81;
+            this.btnX.TabStop = false;
+            this.btnX.Tag = "76";
+            this.btnX.temptag = ((byte)(10));
+            this.btnX.Text = "X";
+            this.btnX.ToolTipText = null;
+            this.btnX.value = 27;
+            this.btnX.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnZ
+            // 
+            this.btnZ.action = 0;
+            this.btnZ.BackColor = System.Drawing.Color.Transparent;
+            this.btnZ.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnZ.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnZ.DownImage = null;
+            this.btnZ.flag = 0;
+            this.btnZ.ForeColor = System.Drawing.Color.White;
+            this.btnZ.HoverImage = null;
+            this.btnZ.id = 0;
+            this.btnZ.IsSmall = false;
+            this.btnZ.Location = new System.Drawing.Point(147, 400);
+            this.btnZ.Name = "btnZ";
+            this.btnZ.NormalImage = null;
+            this.btnZ.Size = new System.Drawing.Size(33, 33);
+            this.btnZ.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnZ.TabIndex = 80;
+            this.btnZ.TabStop = false;
+            this.btnZ.Tag = "75";
+            this.btnZ.temptag = ((byte)(10));
+            this.btnZ.Text = "Z";
+            this.btnZ.ToolTipText = null;
+            this.btnZ.value = 29;
+            this.btnZ.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnReturn
+            // 
+            this.btnReturn.action = 0;
+            this.btnReturn.BackColor = System.Drawing.Color.Transparent;
+            this.btnReturn.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnReturn.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnReturn.DownImage = null;
+            this.btnReturn.flag = 0;
+            this.btnReturn.ForeColor = System.Drawing.Color.White;
+            this.btnReturn.HoverImage = null;
+            this.btnReturn.id = 12;
+            this.btnReturn.IsSmall = false;
+            this.btnReturn.Location = new System.Drawing.Point(567, 361);
+            this.btnReturn.Name = "btnReturn";
+            this.btnReturn.NormalImage = null;
+            this.btnReturn.Size = new System.Drawing.Size(78, 33);
+            this.btnReturn.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnReturn.TabIndex = 112;
+            this.btnReturn.TabStop = false;
+            this.btnReturn.Tag = "51";
+            this.btnReturn.temptag = ((byte)(10));
+            this.btnReturn.Text = "ENTER";
+            this.btnReturn.ToolTipText = null;
+            this.btnReturn.value = 40;
+            this.btnReturn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnReturn_MouseDown);
+            // 
+            // btnKeyboardHook
+            // 
+            this.btnKeyboardHook.action = 0;
+            this.btnKeyboardHook.BackColor = System.Drawing.Color.Transparent;
+            this.btnKeyboardHook.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnKeyboardHook.DownImage = global::JALLAVAN.Properties.Resources.主界面_顶按钮_红;
+            this.btnKeyboardHook.flag = 0;
+            this.btnKeyboardHook.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold);
+            this.btnKeyboardHook.ForeColor = System.Drawing.Color.White;
+            this.btnKeyboardHook.HoverImage = ((System.Drawing.Image)(resources.GetObject("btnKeyboardHook.HoverImage")));
+            this.btnKeyboardHook.id = 1;
+            this.btnKeyboardHook.IsSmall = false;
+            this.btnKeyboardHook.Location = new System.Drawing.Point(859, 135);
+            this.btnKeyboardHook.Name = "btnKeyboardHook";
+            this.btnKeyboardHook.NormalImage = ((System.Drawing.Image)(resources.GetObject("btnKeyboardHook.NormalImage")));
+            this.btnKeyboardHook.Size = new System.Drawing.Size(120, 31);
+            this.btnKeyboardHook.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnKeyboardHook.TabIndex = 2;
+            this.btnKeyboardHook.TabStop = false;
+            this.btnKeyboardHook.temptag = ((byte)(0));
+            this.btnKeyboardHook.Text = "宏设置";
+            this.btnKeyboardHook.ToolTipText = null;
+            this.btnKeyboardHook.value = 999;
+            this.btnKeyboardHook.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btnKeyboardHook_MouseClick);
+            // 
+            // btnPad1
+            // 
+            this.btnPad1.action = 0;
+            this.btnPad1.BackColor = System.Drawing.Color.Transparent;
+            this.btnPad1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPad1.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPad1.DownImage = null;
+            this.btnPad1.flag = 0;
+            this.btnPad1.ForeColor = System.Drawing.Color.White;
+            this.btnPad1.HoverImage = null;
+            this.btnPad1.id = 31;
+            this.btnPad1.IsSmall = false;
+            this.btnPad1.Location = new System.Drawing.Point(791, 400);
+            this.btnPad1.Name = "btnPad1";
+            this.btnPad1.NormalImage = null;
+            this.btnPad1.Size = new System.Drawing.Size(33, 33);
+            this.btnPad1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnPad1.TabIndex = 91;
+            this.btnPad1.TabStop = false;
+            this.btnPad1.Tag = "88";
+            this.btnPad1.temptag = ((byte)(10));
+            this.btnPad1.Text = "(1)";
+            this.btnPad1.ToolTipText = null;
+            this.btnPad1.value = 89;
+            this.btnPad1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnSlashR
+            // 
+            this.btnSlashR.action = 0;
+            this.btnSlashR.BackColor = System.Drawing.Color.Transparent;
+            this.btnSlashR.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSlashR.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnSlashR.DownImage = null;
+            this.btnSlashR.flag = 0;
+            this.btnSlashR.ForeColor = System.Drawing.Color.White;
+            this.btnSlashR.HoverImage = null;
+            this.btnSlashR.id = 20;
+            this.btnSlashR.IsSmall = false;
+            this.btnSlashR.Location = new System.Drawing.Point(597, 320);
+            this.btnSlashR.Name = "btnSlashR";
+            this.btnSlashR.NormalImage = null;
+            this.btnSlashR.Size = new System.Drawing.Size(47, 33);
+            this.btnSlashR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnSlashR.TabIndex = 76;
+            this.btnSlashR.TabStop = false;
+            this.btnSlashR.Tag = "70";
+            this.btnSlashR.temptag = ((byte)(10));
+            this.btnSlashR.Text = "\\";
+            this.btnSlashR.ToolTipText = null;
+            this.btnSlashR.value = 49;
+            this.btnSlashR.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnUp
+            // 
+            this.btnUp.action = 0;
+            this.btnUp.BackColor = System.Drawing.Color.Transparent;
+            this.btnUp.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnUp.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnUp.DownImage = null;
+            this.btnUp.flag = 0;
+            this.btnUp.ForeColor = System.Drawing.Color.White;
+            this.btnUp.HoverImage = null;
+            this.btnUp.id = 2;
+            this.btnUp.IsSmall = false;
+            this.btnUp.Location = new System.Drawing.Point(743, 281);
+            this.btnUp.Name = "btnUp";
+            this.btnUp.NormalImage = null;
+            this.btnUp.Size = new System.Drawing.Size(33, 33);
+            this.btnUp.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnUp.TabIndex = 42;
+            this.btnUp.TabStop = false;
+            this.btnUp.Tag = "33";
+            this.btnUp.temptag = ((byte)(10));
+            this.btnUp.Text = "PU";
+            this.btnUp.ToolTipText = null;
+            this.btnUp.value = 75;
+            this.btnUp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnPadEnter
+            // 
+            this.btnPadEnter.action = 0;
+            this.btnPadEnter.BackColor = System.Drawing.Color.Transparent;
+            this.btnPadEnter.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPadEnter.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPadEnter.DownImage = null;
+            this.btnPadEnter.flag = 0;
+            this.btnPadEnter.ForeColor = System.Drawing.Color.White;
+            this.btnPadEnter.HoverImage = null;
+            this.btnPadEnter.id = 0;
+            this.btnPadEnter.IsSmall = false;
+            this.btnPadEnter.Location = new System.Drawing.Point(911, 400);
+            this.btnPadEnter.Name = "btnPadEnter";
+            this.btnPadEnter.NormalImage = null;
+            this.btnPadEnter.Size = new System.Drawing.Size(33, 70);
+            this.btnPadEnter.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnPadEnter.TabIndex = 116;
+            this.btnPadEnter.TabStop = false;
+            this.btnPadEnter.Tag = "91";
+            this.btnPadEnter.temptag = ((byte)(10));
+            this.btnPadEnter.Text = "ENTER";
+            this.btnPadEnter.ToolTipText = null;
+            this.btnPadEnter.value = 88;
+            this.btnPadEnter.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnPadAdd_MouseDown);
+            // 
+            // btnPadAdd
+            // 
+            this.btnPadAdd.action = 0;
+            this.btnPadAdd.BackColor = System.Drawing.Color.Transparent;
+            this.btnPadAdd.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPadAdd.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPadAdd.DownImage = null;
+            this.btnPadAdd.flag = 0;
+            this.btnPadAdd.ForeColor = System.Drawing.Color.White;
+            this.btnPadAdd.HoverImage = null;
+            this.btnPadAdd.id = 30;
+            this.btnPadAdd.IsSmall = false;
+            this.btnPadAdd.Location = new System.Drawing.Point(911, 321);
+            this.btnPadAdd.Name = "btnPadAdd";
+            this.btnPadAdd.NormalImage = null;
+            this.btnPadAdd.Size = new System.Drawing.Size(33, 70);
+            this.btnPadAdd.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnPadAdd.TabIndex = 115;
+            this.btnPadAdd.TabStop = false;
+            this.btnPadAdd.Tag = "58";
+            this.btnPadAdd.temptag = ((byte)(10));
+            this.btnPadAdd.Text = "(+)";
+            this.btnPadAdd.ToolTipText = null;
+            this.btnPadAdd.value = 87;
+            this.btnPadAdd.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnPadAdd_MouseDown);
+            // 
+            // btnPad0
+            // 
+            this.btnPad0.action = 0;
+            this.btnPad0.BackColor = System.Drawing.Color.Transparent;
+            this.btnPad0.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPad0.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPad0.DownImage = null;
+            this.btnPad0.flag = 0;
+            this.btnPad0.ForeColor = System.Drawing.Color.White;
+            this.btnPad0.HoverImage = null;
+            this.btnPad0.id = 0;
+            this.btnPad0.IsSmall = false;
+            this.btnPad0.Location = new System.Drawing.Point(793, 440);
+            this.btnPad0.Name = "btnPad0";
+            this.btnPad0.NormalImage = null;
+            this.btnPad0.Size = new System.Drawing.Size(69, 33);
+            this.btnPad0.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.btnPad0.TabIndex = 114;
+            this.btnPad0.TabStop = false;
+            this.btnPad0.Tag = "104";
+            this.btnPad0.temptag = ((byte)(10));
+            this.btnPad0.Text = "(0)";
+            this.btnPad0.ToolTipText = null;
+            this.btnPad0.value = 98;
+            this.btnPad0.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnSpace
+            // 
+            this.btnSpace.action = 0;
+            this.btnSpace.BackColor = System.Drawing.Color.Transparent;
+            this.btnSpace.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnSpace.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnSpace.DownImage = null;
+            this.btnSpace.flag = 0;
+            this.btnSpace.ForeColor = System.Drawing.Color.White;
+            this.btnSpace.HoverImage = null;
+            this.btnSpace.id = 0;
+            this.btnSpace.IsSmall = false;
+            this.btnSpace.Location = new System.Drawing.Point(208, 439);
+            this.btnSpace.Name = "btnSpace";
+            this.btnSpace.NormalImage = null;
+            this.btnSpace.Size = new System.Drawing.Size(240, 33);
+            this.btnSpace.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnSpace.TabIndex = 113;
+            this.btnSpace.TabStop = false;
+            this.btnSpace.Tag = "96";
+            this.btnSpace.temptag = ((byte)(10));
+            this.btnSpace.Text = "SPACE";
+            this.btnSpace.ToolTipText = null;
+            this.btnSpace.value = 44;
+            this.btnSpace.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnSpace_MouseDown);
+            // 
+            // btnCtrlR
+            // 
+            this.btnCtrlR.action = 0;
+            this.btnCtrlR.BackColor = System.Drawing.Color.Transparent;
+            this.btnCtrlR.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCtrlR.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnCtrlR.DownImage = null;
+            this.btnCtrlR.flag = 0;
+            this.btnCtrlR.ForeColor = System.Drawing.Color.White;
+            this.btnCtrlR.HoverImage = null;
+            this.btnCtrlR.id = 0;
+            this.btnCtrlR.IsSmall = false;
+            this.btnCtrlR.Location = new System.Drawing.Point(608, 440);
+            this.btnCtrlR.Name = "btnCtrlR";
+            this.btnCtrlR.NormalImage = null;
+            this.btnCtrlR.Size = new System.Drawing.Size(38, 33);
+            this.btnCtrlR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnCtrlR.TabIndex = 111;
+            this.btnCtrlR.TabStop = false;
+            this.btnCtrlR.Tag = "101";
+            this.btnCtrlR.temptag = ((byte)(10));
+            this.btnCtrlR.Text = "CTRL";
+            this.btnCtrlR.ToolTipText = null;
+            this.btnCtrlR.value = 180;
+            this.btnCtrlR.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnCtrlL
+            // 
+            this.btnCtrlL.action = 0;
+            this.btnCtrlL.BackColor = System.Drawing.Color.Transparent;
+            this.btnCtrlL.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCtrlL.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnCtrlL.DownImage = null;
+            this.btnCtrlL.flag = 0;
+            this.btnCtrlL.ForeColor = System.Drawing.Color.White;
+            this.btnCtrlL.HoverImage = null;
+            this.btnCtrlL.id = 0;
+            this.btnCtrlL.IsSmall = false;
+            this.btnCtrlL.Location = new System.Drawing.Point(59, 440);
+            this.btnCtrlL.Name = "btnCtrlL";
+            this.btnCtrlL.NormalImage = null;
+            this.btnCtrlL.Size = new System.Drawing.Size(39, 33);
+            this.btnCtrlL.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnCtrlL.TabIndex = 109;
+            this.btnCtrlL.TabStop = false;
+            this.btnCtrlL.Tag = "92";
+            this.btnCtrlL.temptag = ((byte)(10));
+            this.btnCtrlL.Text = "CTRL";
+            this.btnCtrlL.ToolTipText = null;
+            this.btnCtrlL.value = 176;
+            this.btnCtrlL.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnCaps
+            // 
+            this.btnCaps.action = 0;
+            this.btnCaps.BackColor = System.Drawing.Color.Transparent;
+            this.btnCaps.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnCaps.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnCaps.DownImage = null;
+            this.btnCaps.flag = 0;
+            this.btnCaps.ForeColor = System.Drawing.Color.White;
+            this.btnCaps.HoverImage = null;
+            this.btnCaps.id = 0;
+            this.btnCaps.IsSmall = false;
+            this.btnCaps.Location = new System.Drawing.Point(59, 361);
+            this.btnCaps.Name = "btnCaps";
+            this.btnCaps.NormalImage = null;
+            this.btnCaps.Size = new System.Drawing.Size(56, 33);
+            this.btnCaps.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnCaps.TabIndex = 107;
+            this.btnCaps.TabStop = false;
+            this.btnCaps.Tag = "59";
+            this.btnCaps.temptag = ((byte)(10));
+            this.btnCaps.Text = "CAPS";
+            this.btnCaps.ToolTipText = null;
+            this.btnCaps.value = 57;
+            this.btnCaps.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnTab
+            // 
+            this.btnTab.action = 0;
+            this.btnTab.BackColor = System.Drawing.Color.Transparent;
+            this.btnTab.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnTab.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnTab.DownImage = null;
+            this.btnTab.flag = 0;
+            this.btnTab.ForeColor = System.Drawing.Color.White;
+            this.btnTab.HoverImage = null;
+            this.btnTab.id = 0;
+            this.btnTab.IsSmall = false;
+            this.btnTab.Location = new System.Drawing.Point(57, 320);
+            this.btnTab.Name = "btnTab";
+            this.btnTab.NormalImage = null;
+            this.btnTab.Size = new System.Drawing.Size(53, 32);
+            this.btnTab.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnTab.TabIndex = 106;
+            this.btnTab.TabStop = false;
+            this.btnTab.Tag = "81";
+            this.btnTab.temptag = ((byte)(10));
+            this.btnTab.Text = "TAB";
+            this.btnTab.ToolTipText = null;
+            this.btnTab.value = 43;
+            this.btnTab.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTab_MouseDown);
+            // 
+            // btnPaddot
+            // 
+            this.btnPaddot.action = 0;
+            this.btnPaddot.BackColor = System.Drawing.Color.Transparent;
+            this.btnPaddot.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnPaddot.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnPaddot.DownImage = null;
+            this.btnPaddot.flag = 0;
+            this.btnPaddot.ForeColor = System.Drawing.Color.White;
+            this.btnPaddot.HoverImage = null;
+            this.btnPaddot.id = 0;
+            this.btnPaddot.IsSmall = false;
+            this.btnPaddot.Location = new System.Drawing.Point(872, 440);
+            this.btnPaddot.Name = "btnPaddot";
+            this.btnPaddot.NormalImage = null;
+            this.btnPaddot.Size = new System.Drawing.Size(33, 33);
+            this.btnPaddot.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnPaddot.TabIndex = 105;
+            this.btnPaddot.TabStop = false;
+            this.btnPaddot.Tag = "105";
+            this.btnPaddot.temptag = ((byte)(10));
+            this.btnPaddot.Text = "(.)";
+            this.btnPaddot.ToolTipText = null;
+            this.btnPaddot.value = 99;
+            this.btnPaddot.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnRight
+            // 
+            this.btnRight.action = 0;
+            this.btnRight.BackColor = System.Drawing.Color.Transparent;
+            this.btnRight.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRight.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnRight.DownImage = null;
+            this.btnRight.flag = 0;
+            this.btnRight.ForeColor = System.Drawing.Color.White;
+            this.btnRight.HoverImage = null;
+            this.btnRight.id = 0;
+            this.btnRight.IsSmall = false;
+            this.btnRight.Location = new System.Drawing.Point(743, 440);
+            this.btnRight.Name = "btnRight";
+            this.btnRight.NormalImage = null;
+            this.btnRight.Size = new System.Drawing.Size(33, 33);
+            this.btnRight.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnRight.TabIndex = 104;
+            this.btnRight.TabStop = false;
+            this.btnRight.Tag = "79";
+            this.btnRight.temptag = ((byte)(10));
+            this.btnRight.Text = "→";
+            this.btnRight.ToolTipText = null;
+            this.btnRight.value = 79;
+            this.btnRight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnDown
+            // 
+            this.btnDown.action = 0;
+            this.btnDown.BackColor = System.Drawing.Color.Transparent;
+            this.btnDown.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnDown.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnDown.DownImage = null;
+            this.btnDown.flag = 0;
+            this.btnDown.ForeColor = System.Drawing.Color.White;
+            this.btnDown.HoverImage = null;
+            this.btnDown.id = 0;
+            this.btnDown.IsSmall = false;
+            this.btnDown.Location = new System.Drawing.Point(703, 440);
+            this.btnDown.Name = "btnDown";
+            this.btnDown.NormalImage = null;
+            this.btnDown.Size = new System.Drawing.Size(33, 33);
+            this.btnDown.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnDown.TabIndex = 103;
+            this.btnDown.TabStop = false;
+            this.btnDown.Tag = "103";
+            this.btnDown.temptag = ((byte)(10));
+            this.btnDown.Text = "↓";
+            this.btnDown.ToolTipText = null;
+            this.btnDown.value = 81;
+            this.btnDown.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btnLeft
+            // 
+            this.btnLeft.action = 0;
+            this.btnLeft.BackColor = System.Drawing.Color.Transparent;
+            this.btnLeft.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnLeft.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.btnLeft.DownImage = null;
+            this.btnLeft.flag = 0;
+            this.btnLeft.ForeColor = System.Drawing.Color.White;
+            this.btnLeft.HoverImage = null;
+            this.btnLeft.id = 0;
+            this.btnLeft.IsSmall = false;
+            this.btnLeft.Location = new System.Drawing.Point(663, 440);
+            this.btnLeft.Name = "btnLeft";
+            this.btnLeft.NormalImage = null;
+            this.btnLeft.Size = new System.Drawing.Size(33, 33);
+            this.btnLeft.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.btnLeft.TabIndex = 102;
+            this.btnLeft.TabStop = false;
+            this.btnLeft.Tag = "102";
+            this.btnLeft.temptag = ((byte)(10));
+            this.btnLeft.Text = "←";
+            this.btnLeft.ToolTipText = null;
+            this.btnLeft.value = 80;
+            this.btnLeft.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Function_MouseClick);
+            // 
+            // btndadUp
+            // 
+            this.btndadUp.action = 0;
+            this.btndadUp.BackColor = System.Drawing.Color.Transparent;
+            this.btndadUp.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btndadUp.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.PictureBox picMain;
+        private Common.ImageButton btnKeyboardHook;
+        private Common.ImageButton btnShiftR;
+        private Common.ImageButton btnShiftL;
+        private Common.ImageButton btnQI;
+        private Common.ImageButton btndowndot;
+        private Common.ImageButton btnComma;
+        private Common.ImageButton btnM;
+        private Common.ImageButton btnN;
+        private Common.ImageButton btnB;
+        private Common.ImageButton btnV;
+        private Common.ImageButton btnC;
+        private Common.ImageButton btnX;
+        private Common.ImageButton btnZ;
+        private Common.ImageButton btnReturn;
+        private Common.ImageButton btnPad1;
+        private Common.ImageButton btnSlashR;
+        private Common.ImageButton btnUp;
+        private Common.ImageButton btnPadEnter;
+        private Common.ImageButton btnPadAdd;
+        private Common.ImageButton btnPad0;
+        private Common.ImageButton btnSpace;
+        private Common.ImageButton btnCtrlR;
+        private Common.ImageButton btnCtrlL;
+        private Common.ImageButton btnCaps;
+        private Common.ImageButton btnTab;
+        private Common.ImageButton btnPaddot;
+        private Common.ImageButton btnRight;
+        private Common.ImageButton btnDown;
+        private Common.ImageButton btnLeft;
+        private Common.ImageButton btndadUp;
+        private Common.ImageButton btnApp;
+        private Common.ImageButton btnAltR;
+        private Common.ImageButton btnLAlt;
+        private Common.ImageButton btnWinL;
+        private Common.ImageButton btnPad3;
+        private Common.ImageButton btnPad2;
+        private Common.ImageButton btnPad6;
+        private Common.ImageButton btnPad5;
+        private Common.ImageButton btnPad4;
+        private Common.ImageButton btntopdot;
+        private Common.ImageButton btnSemicolon;
+        private Common.ImageButton btnL;
+        private Common.ImageButton btnK;
+        private Common.ImageButton btnJ;
+        private Common.ImageButton btnH;
+        private Common.ImageButton btnG;
+        private Common.ImageButton btnF;
+        private Common.ImageButton btnD;
+        private Common.ImageButton btnS;
+        private Common.ImageButton btnA;
+        private Common.ImageButton btnPad9;
+        private Common.ImageButton btnPad8;
+        private Common.ImageButton btnPad7;
+        private Common.ImageButton btnPgDn;
+        private Common.ImageButton btnEnd;
+        private Common.ImageButton btnDelete;
+        private Common.ImageButton btnBracketL;
+        private Common.ImageButton btnAn;
+        private Common.ImageButton btnP;
+        private Common.ImageButton btnO;
+        private Common.ImageButton btnI;
+        private Common.ImageButton btnU;
+        private Common.ImageButton btnY;
+        private Common.ImageButton btnT;
+        private Common.ImageButton btnQ;
+        private Common.ImageButton btnR;
+        private Common.ImageButton btnE;
+        private Common.ImageButton btnW;
+        private Common.ImageButton btnJian;
+        private Common.ImageButton btnChe;
+        private Common.ImageButton btnChu;
+        private Common.ImageButton btnNum;
+        private Common.ImageButton btnHome;
+        private Common.ImageButton btnIns;
+        private Common.ImageButton btnBack;
+        private Common.ImageButton btn12;
+        private Common.ImageButton btn11;
+        private Common.ImageButton btn0;
+        private Common.ImageButton btn9;
+        private Common.ImageButton btn8;
+        private Common.ImageButton btn7;
+        private Common.ImageButton btn6;
+        private Common.ImageButton btn5;
+        private Common.ImageButton btn4;
+        private Common.ImageButton btn3;
+        private Common.ImageButton btn2;
+        private Common.ImageButton btn1;
+        private Common.ImageButton btnUpdot;
+        private Common.ImageButton btnPause;
+        private Common.ImageButton btnScroll;
+        private Common.ImageButton btnPsc;
+        private Common.ImageButton btnF12;
+        private Common.ImageButton btnF11;
+        private Common.ImageButton btnF10;
+        private Common.ImageButton btnF9;
+        private Common.ImageButton btnF8;
+        private Common.ImageButton btnF7;
+        private Common.ImageButton btnF6;
+        private Common.ImageButton btnF5;
+        private Common.ImageButton btnF4;
+        private Common.ImageButton btnF3;
+        private Common.ImageButton btnF2;
+        private Common.ImageButton btnF1;
+        private Common.ImageButton btnESC;
+        private Common.PictureBoxEx btnMin;
+        private Common.PictureBoxEx btnClose;
+        private Common.PictureBoxEx BtnVison;
+        private Common.ImageButton BtnLight;
+        private Common.ImageButton BtnProfile;
+        private Common.ImageButton BtnKeySetting;
+        private Common.ImageButton imageButton1;
+        private Common.ImageButton imageButton2;
+        private Common.ImageButton imageButton3;
+        private Common.ImageButton imageButton4;
+        private Common.ImageButton ReSet;
+        private Common.ImageButton BTNOK;
+        private System.Windows.Forms.Label labFW;
+        private System.Windows.Forms.PictureBox pictureDecive;
+        private Common.ImageButton btnDisable;
+        private Common.ImageButton BtnTipsLED;
+        private System.Windows.Forms.PictureBox pictureBoxNum;
+        private System.Windows.Forms.PictureBox pictureWinlock;
+        private System.Windows.Forms.PictureBox pictureBoxScoll;
+        private System.Windows.Forms.PictureBox pictureCaps;
+        private System.Windows.Forms.ToolStripMenuItem 灯光设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 提示能设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemNormal;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTipsKey;
+        private Common.ContextMenuStrip LightMenuStrip;
+        private Common.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        public Common.PictureBoxEx pictureBoxEx1;
+        private System.Windows.Forms.Label labVer;
+    }
+}
