@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HID;
-using JALLAVAN.BLL;
 using Common;
 using JALLAVAN.Properties;
 using System.Drawing.Imaging;
-using JALLAVAN.Update;
-using JALLAVAN.Common;
 
 
 namespace JALLAVAN

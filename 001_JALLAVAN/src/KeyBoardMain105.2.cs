@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using JALLAVAN.Language;
 
 using JALLAVAN.Mouse;
-using JALLAVAN.OemCom.XML;
 
 namespace JALLAVAN
 {

@@ -1,13 +1,10 @@
 #region using
-using JALLAVAN.BLL;
 
 using System;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 using CyUSB;
-using JALLAVAN.BLL.Interface;
-using JALLAVAN.Code;
 using Common;
 
 #endregion

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using Common;
 using System.Drawing.Imaging;
-using Kang.CtrlEx;
-using LMScrollBarLib;
-using JALLAVAN.BLL;
 using JALLAVAN.主界面;
 
 

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds the Windows stand-in (stubs/winapi), the program, its device library, the stubs and the tests,
+# then runs the tests under Xvfb with the stand-in libraries on LD_LIBRARY_PATH.
+set -euo pipefail
+cd "$(dirname "$0")"
+make -C stubs/winapi
+dotnet build JALLAVAN.slnx -nologo -v q
+export LD_LIBRARY_PATH="$PWD/stubs/winapi${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_IOMAP=all
+xvfb-run -a dotnet test JALLAVAN.slnx --no-build -nologo
