@@ -359,7 +359,7 @@ namespace JALLAVAN
             if (Index >= 256 && Index < 384)
             {
                 CommonEntity node = new CommonEntity();
-                node._myKeyBoardCmd.ID = Data.buff1;
+                node._myKeyBoardCmd.ID = node.UsingID = Data.buff1;
                 if (node.UsingID < 129)
                 {
                     node.UsingData = Data.buff2;

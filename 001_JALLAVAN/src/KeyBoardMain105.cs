@@ -450,7 +450,7 @@ namespace JALLAVAN
 			{
 				CommonEntity entity3 = new CommonEntity(
 					);
-				entity3._myKeyBoardCmd.ID = Data.buff1;
+				entity3._myKeyBoardCmd.ID = entity3.UsingID = Data.buff1;
 				if (entity3.UsingID < 129)
 				{
 					entity3.UsingData = Data.buff2;
