@@ -4,6 +4,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 make -C stubs/winapi
-dotnet build JALLAVAN.slnx -nologo -v q
-export LD_LIBRARY_PATH="$PWD/stubs/winapi${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_IOMAP=all
+dotnet build JALLAVAN.slnx -nologo -v q -clp:ErrorsOnly
+export LD_LIBRARY_PATH="$PWD/stubs/winapi${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_CONFIG="$PWD/stubs/winapi/mono.config" MONO_IOMAP=all
 xvfb-run -a dotnet test JALLAVAN.slnx --no-build -nologo

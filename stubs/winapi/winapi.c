@@ -6,6 +6,7 @@
  * Windows are X11 windows (a window handle is the X window id): posted messages are ClientMessages
  * "_SWF_PostMessageAtom" that Mono's Windows Forms hands to WndProc; the low-level keyboard and mouse
  * hooks get the X input seen through XRecord.
+ * Run: LD_LIBRARY_PATH=<this dir> MONO_CONFIG=<this dir>/mono.config mono JALLAVAN.exe (see Makefile).
  * Env: KBD_MODEL   model of the emulated keyboard (keyboard.c)
  *      WINAPI_LOG  file getting one line per report: time, IN|OUT (as seen by the program), kbd|boot, hex
  *      WINAPI_CTL  control file, carried out from its start when the library loads, then polled every
@@ -161,18 +162,28 @@ API BOOL CloseHandle(HANDLE h)
     return d ? ok() : fail(6); /* ERROR_INVALID_HANDLE */
 }
 
+/* Windows ends a blocked ReadFile with its process; Mono at exit waits for every thread to leave native
+ * code, so a read also ends when Mono shuts down */
+int mono_runtime_is_shutting_down(void) __attribute__((weak));
+static int shutting_down(void) { return mono_runtime_is_shutting_down && mono_runtime_is_shutting_down(); }
+
 /* blocks until a report is there; fails when the device goes away or the handle is closed */
 API BOOL ReadFile(HANDLE h, void *buf, DWORD n, DWORD *got, void *ov)
 {
     struct hd *d;
+    struct timespec t;
     int len = n < KBD_REPORT_LEN ? (int)n : KBD_REPORT_LEN;
     if (got) *got = 0;
     pthread_mutex_lock(&mu);
-    while ((d = hget(h)) && live(d) && !d->n)
-        pthread_cond_wait(&cv, &mu);
-    if (!d || !live(d)) {
+    while ((d = hget(h)) && live(d) && !d->n && !shutting_down()) {
+        clock_gettime(CLOCK_REALTIME, &t);
+        t.tv_nsec += 200000000;
+        if (t.tv_nsec >= 1000000000) { t.tv_sec++; t.tv_nsec -= 1000000000; }
+        pthread_cond_timedwait(&cv, &mu, &t);
+    }
+    if (!d || !live(d) || !d->n) {
         pthread_mutex_unlock(&mu);
-        return fail(d ? 1167 : 6); /* ERROR_DEVICE_NOT_CONNECTED */
+        return fail(!d ? 6 : !live(d) ? 1167 : 995); /* ERROR_DEVICE_NOT_CONNECTED, ERROR_OPERATION_ABORTED */
     }
     memcpy(buf, d->q[d->head], len);
     d->head = (d->head + 1) % QN;
@@ -546,7 +557,7 @@ API void mouse_event(DWORD f, DWORD dx, DWORD dy, DWORD data, uintptr_t extra)
         b = (f & 0x800) ? (n > 0 ? 4 : 5) : (n > 0 ? 7 : 6);
         for (n = abs(n); n-- > 0;) { XTestFakeButtonEvent(xd, b, 1, 0); XTestFakeButtonEvent(xd, b, 0, 0); }
     }
-    XFlush(xd);
+    XSync(xd, False);
     XUNLOCK();
 }
 
@@ -667,6 +678,7 @@ __attribute__((constructor)) static void winapi_init(void)
     pthread_mutexattr_init(&a);
     pthread_mutexattr_settype(&a, PTHREAD_MUTEX_RECURSIVE);
     pthread_mutex_init(&mu, &a);
+    XInitThreads();
     if ((s = getenv("WINAPI_LOG")) && *s) logfile = fopen(s, "a");
     kbd_init();
     if ((s = getenv("WINAPI_CTL")) && *s) {
@@ -681,7 +693,7 @@ typedef int (*HOOKPROC)(int code, intptr_t wp, intptr_t lp);
 typedef struct { DWORD vk, scan, flags, time; uintptr_t extra; } KBDLLHOOKSTRUCT;
 typedef struct { POINT pt; DWORD data, flags, time; uintptr_t extra; } MSLLHOOKSTRUCT;
 static struct { int type; HOOKPROC fn; } hooks[16];
-static pthread_mutex_t hmu = PTHREAD_RECURSIVE_MUTEX_INITIALIZER_NP; /* a hook procedure may unhook */
+static pthread_mutex_t hmu = PTHREAD_MUTEX_INITIALIZER;
 static Display *rc; /* XRecord control connection, also used for keysyms */
 static int alt_down;
 
@@ -720,13 +732,16 @@ static unsigned vk_of(KeySym k)
     return 0;
 }
 
+/* called unlocked: a hook procedure may wait for the UI thread while that one unhooks */
 static void call_hooks(int type, intptr_t msg, void *st)
 {
-    int i;
+    HOOKPROC fn[16];
+    int i, n = 0;
     pthread_mutex_lock(&hmu);
     for (i = 15; i >= 0; i--) /* the last one set first */
-        if (hooks[i].fn && hooks[i].type == type) hooks[i].fn(0, msg, (intptr_t)st); /* HC_ACTION */
+        if (hooks[i].fn && hooks[i].type == type) fn[n++] = hooks[i].fn;
     pthread_mutex_unlock(&hmu);
+    for (i = 0; i < n && !shutting_down(); i++) fn[i](0, msg, (intptr_t)st); /* HC_ACTION */
 }
 
 static void on_record(XPointer p, XRecordInterceptData *d)
@@ -772,35 +787,46 @@ static void on_record(XPointer p, XRecordInterceptData *d)
     XRecordFreeData(d);
 }
 
-static void *record_thread(void *arg)
+static XRecordContext ctx;
+static void *record_thread(void *data)
 {
-    Display *data = XOpenDisplay(NULL);
+    XRecordEnableContext(data, ctx, on_record, NULL); /* blocks, calling on_record */
+    return NULL;
+}
+/* the record thread runs managed code (the hooks), so Mono waits for it at exit: end it then */
+static void *record_stop(void *arg)
+{
+    while (!shutting_down()) usleep(200000);
+    XRecordDisableContext(rc, ctx);
+    XFlush(rc);
+    return NULL;
+}
+static void record_start(void)
+{
     XRecordClientSpec all = XRecordAllClients;
     XRecordRange *r = XRecordAllocRange();
-    XRecordContext ctx;
-    if (!rc || !data || !r) return NULL;
+    Display *data = XOpenDisplay(NULL);
+    pthread_t t;
+    if (!(rc = XOpenDisplay(NULL)) || !data || !r) return;
     r->device_events.first = KeyPress;
     r->device_events.last = MotionNotify;
     ctx = XRecordCreateContext(rc, 0, &all, 1, &r, 1);
     XSync(rc, False);
-    XRecordEnableContext(data, ctx, on_record, NULL); /* blocks, calling on_record */
-    return NULL;
+    pthread_create(&t, NULL, record_thread, data);
+    pthread_detach(t);
+    pthread_create(&t, NULL, record_stop, NULL);
+    pthread_detach(t);
 }
 
 static HANDLE set_hook(int type, HOOKPROC fn, HANDLE mod, DWORD tid)
 {
     static int started;
-    pthread_t t;
     int i;
     if ((type != 13 && type != 14) || !fn) return fail(87); /* WH_KEYBOARD_LL, WH_MOUSE_LL only */
     pthread_mutex_lock(&hmu);
     for (i = 0; i < 16 && hooks[i].fn; i++) ;
     if (i < 16) { hooks[i].type = type; hooks[i].fn = fn; }
-    if (!started && (rc = XOpenDisplay(NULL))) {
-        started = 1;
-        pthread_create(&t, NULL, record_thread, NULL);
-        pthread_detach(t);
-    }
+    if (!started++) record_start();
     pthread_mutex_unlock(&hmu);
     return i < 16 ? i + 1 : fail(8);
 }
