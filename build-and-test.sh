@@ -6,4 +6,5 @@ cd "$(dirname "$0")"
 make -C stubs/winapi
 dotnet build JALLAVAN.slnx -nologo -v q -clp:ErrorsOnly
 export LD_LIBRARY_PATH="$PWD/stubs/winapi${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_CONFIG="$PWD/stubs/winapi/mono.config" MONO_IOMAP=all
+export WINAPI_CTL="${TMPDIR:-/tmp}/jallavan-tests.ctl" WINAPI_LOG="${TMPDIR:-/tmp}/jallavan-tests.log"; : > "$WINAPI_CTL"
 xvfb-run -a dotnet test JALLAVAN.slnx --no-build -nologo

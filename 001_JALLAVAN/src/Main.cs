@@ -842,6 +842,7 @@ namespace JALLAVAN
             _notDevice = new NotDevice();
             _notDevice.Dock = DockStyle.Fill;
             N3.Controls.Add(_notDevice);
+            _notDevice._handle = this.Handle;
             _myKeyboard105._handle = this.Handle;
             _myKeyboard._handle = this.Handle;
             // Page order fixes the indexes SelectShowFrom uses: N1 = 0, N2 = 1, N3 = 2. The pages
