@@ -821,7 +821,7 @@ namespace JALLAVAN
             XmlDocument XmlDoc = new XmlDocument();
             XmlDoc.Load(LanFolderDir);
 
-            XmlNode root = XmlDoc.SelectSingleNode("Link");
+            XmlNode root = XmlDoc.SelectSingleNode("Http");
 
             foreach (XmlNode node in root)
             {
@@ -858,7 +858,7 @@ namespace JALLAVAN
             XmlDocument XmlDoc = new XmlDocument();
             XmlDoc.Load(LanFolderDir);
 
-            XmlNode root = XmlDoc.SelectSingleNode("Link");
+            XmlNode root = XmlDoc.SelectSingleNode("Http");
             foreach (XmlNode node in root)
             {
                 if (node.SelectSingleNode("ID").InnerText == LinkID.ToString())
@@ -894,7 +894,7 @@ namespace JALLAVAN
               
             XmlDocument XmlDoc = new XmlDocument();
             XmlDoc.Load(LanFolderDir);
-            XmlNode root =XmlDoc.SelectSingleNode("Link");
+            XmlNode root =XmlDoc.SelectSingleNode("Http");
 
             if (root == null)
             {

@@ -39,7 +39,7 @@
 #define HDR 5
 #define NAME 30
 
-static int gk1100, mode = 1, light[3] = {3, 4, 2}, colour[3], lockcol[4] = {1, 1, 1, 1}, wave[3] = {15, 0, 0};
+static int gk1100, mode = 1, light[3] = {3, 3, 2}, colour[3], lockcol[4] = {1, 1, 1, 1}, wave[3] = {15, 0, 0};
 static int disable[2] = {1, 1};
 static unsigned short version;
 static unsigned char keytab[KEYS], flash[FLASH];

@@ -1127,6 +1127,7 @@ namespace JALLAVAN.Mouse
                 item.Num = num.ToString();
                 item.EventType = 1;
                 item.Time = (int)elapsed;
+                CmdSize += 3;
                 item.Title = DeviceInfo.liCurrentLan[102] + " : " + elapsed.ToString() + " ms";
                 if (isMacro)
                 {
@@ -1159,6 +1160,7 @@ namespace JALLAVAN.Mouse
                 item.Num = num.ToString();
                 item.EventType = 1;
                 item.Time = delay;
+                CmdSize += 3;
                 item.Title = DeviceInfo.liCurrentLan[102] + " : " + delay.ToString() + " ms";
                 if (isMacro)
                 {

@@ -1,0 +1,28 @@
+using System;
+using System.Reflection;
+using Common;
+
+namespace JALLAVAN.Tests
+{
+    /// <summary>
+    /// The emulated keyboard the tests share (one test process, one stand-in), opened through the device
+    /// layer as Main.FindHid opens it.
+    /// </summary>
+    static class TestKeyboard
+    {
+        /// <summary>
+        /// Connects. A keyboard that came back since (the unplug test, the firmware update) leaves the device
+        /// layer a dead handle when no window passed it the device change: that one is opened afresh.
+        /// </summary>
+        public static void Open()
+        {
+            HIDCommonClass hid = DeviceInfo._findHidBll._myHid;
+            byte[] mode = new byte[64];
+            mode[0] = 6; mode[1] = 6;
+            if (hid.ExitfindMyDevice() && hid.SendToDevice64(mode, true, 0))
+                return;
+            typeof(HIDCommonClass).GetField("hidHandle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(hid, new IntPtr(-1));
+            hid.ExitfindMyDevice();
+        }
+    }
+}
