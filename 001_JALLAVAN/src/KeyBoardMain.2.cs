@@ -348,7 +348,24 @@ namespace JALLAVAN
 				// Removing the handler before adding it keeps exactly one DrawUsing subscription.
 				// Adding it twice would paint the frame twice and need two removals to clear.
 				lastBtn.Paint += DrawUsing;
-				_CommEntitys1[Com.KeyBoradIndex] = Com;
+				switch (DeviceInfo._findHidBll._myHid.KeyBoardMode)
+				{
+				case 1:
+					_CommEntitys1[Com.KeyBoradIndex] = Com;
+					break;
+				case 2:
+					_CommEntitys2[Com.KeyBoradIndex] = Com;
+					break;
+				case 3:
+					_CommEntitys3[Com.KeyBoradIndex] = Com;
+					break;
+				case 4:
+					_CommEntitys4[Com.KeyBoradIndex] = Com;
+					break;
+				case 5:
+					_CommEntitys5[Com.KeyBoradIndex] = Com;
+					break;
+				}
 			}
 			Invalidate();
 		}

@@ -391,9 +391,26 @@ namespace JALLAVAN
                 // button, because removing a handler that is not attached does nothing.
                 this.lastBtn.Paint -= new PaintEventHandler(DrawUsing);
                 this.lastBtn.Paint += new PaintEventHandler(DrawUsing);
-                // The entity is stored only in the mode 1 list, at the slot given by
+                // The entity is stored in the current mode's list, at the slot given by
                 // KeyBoradIndex.
-                this._CommEntitys1[Convert.ToInt32(Com.KeyBoradIndex)] = Com;
+                switch (DeviceInfo._findHidBll._myHid.KeyBoardMode)
+                {
+                    case 1:
+                        this._CommEntitys1[Convert.ToInt32(Com.KeyBoradIndex)] = Com;
+                        break;
+                    case 2:
+                        this._CommEntitys2[Convert.ToInt32(Com.KeyBoradIndex)] = Com;
+                        break;
+                    case 3:
+                        this._CommEntitys3[Convert.ToInt32(Com.KeyBoradIndex)] = Com;
+                        break;
+                    case 4:
+                        this._CommEntitys4[Convert.ToInt32(Com.KeyBoradIndex)] = Com;
+                        break;
+                    case 5:
+                        this._CommEntitys5[Convert.ToInt32(Com.KeyBoradIndex)] = Com;
+                        break;
+                }
             }
             this.Invalidate();
         }

@@ -360,7 +360,7 @@ namespace JALLAVAN
 				}
 				if (entity.UsingID >= 144 && entity.UsingID <= 160)
 				{
-					entity.ComType = CommonType.Mouse;
+					entity.ComType = CommonType.Media;
 				}
 				if (entity.UsingID == 250)
 				{

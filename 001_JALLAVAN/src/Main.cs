@@ -477,6 +477,7 @@ namespace JALLAVAN
                 //连接成功
                 if (nodecive != null)
                 {
+                    nodecive.DialogResult = DialogResult.Cancel;
                     nodecive.Hide();
                 }
                 SelectShowFrom();

@@ -98,10 +98,12 @@ namespace JALLAVAN
         }
    
         /// <summary>
-        /// Hide, not Close, so this instance can be shown again later.
+        /// Hide, not Close, so this instance can be shown again later. DialogResult ends a modal
+        /// showing, which gives the owner back its input; a modeless tip is only hidden.
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.Cancel;
             this.Hide();
 
             if (_main != null)
@@ -116,6 +118,7 @@ namespace JALLAVAN
         /// </summary>
         private void pictureBoxEx1_Click(object sender, EventArgs e)
         {
+            DialogResult = DialogResult.Cancel;
             this.Hide();
 
             if (_main != null)

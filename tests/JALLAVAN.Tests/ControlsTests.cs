@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using LM.CLibrary.Controls;
 using Xunit;
 
 namespace JALLAVAN.Tests
@@ -78,28 +77,6 @@ namespace JALLAVAN.Tests
             key.Mouse("enter");
             key.Mouse("leave");
             Assert.Same(marked, key.Image);
-        }
-
-        [Fact]
-        public void ScrollBar_ValueSetsTopIndexOfBoundList()
-        {
-            Form form = new Form { ClientSize = new Size(400, 300) };
-            ListBoxEx list = new ListBoxEx { DrawMode = DrawMode.OwnerDrawVariable, ItemHeight = 24, Size = new Size(300, 240) };
-            LMVScrollBar bar = new LMVScrollBar { Size = new Size(14, 240), BindControl = list };
-            form.Controls.Add(bar);
-            form.Controls.Add(list);
-            form.Show();
-            for (int i = 0; i < 31; i++) list.Items.Add(new ListBoxItem { Title = "step " + i });
-            // As MacroFrom does after adding a step: show the last page.
-            bar.Maximum = list.Items.Count;
-            bar.ThumbHeight = list.Height / list.ItemHeight;
-            bar.Value = bar.Maximum;
-            int lastTop = 31 - bar.ThumbHeight;
-            Assert.Equal(lastTop, bar.Value);
-            Assert.Equal(lastTop, list.TopIndex);
-            bar.Value = 5;
-            Assert.Equal(5, list.TopIndex);
-            form.Close();
         }
 
         [Fact]

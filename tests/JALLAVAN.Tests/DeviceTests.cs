@@ -1,6 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -18,21 +18,6 @@ namespace JALLAVAN.Tests
     {
         static readonly HIDCommonClass Hid = DeviceInfo._findHidBll._myHid;
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        // passes WM_DEVICECHANGE to the device layer as Main does and keeps the LParam of each MY_MSG WParam 1
-        class Host : Form
-        {
-            public List<int> States = new List<int>();
-
-            protected override void WndProc(ref Message m)
-            {
-                if (m.Msg == 0x0219)
-                    Hid.OnDeviceChange(m);
-                if (m.Msg == (int)FileIO.MyWINmessage.MY_MSG && m.WParam.ToInt32() == 1)
-                    States.Add(m.LParam.ToInt32());
-                base.WndProc(ref m);
-            }
-        }
 
         public DeviceTests()
         {
@@ -91,13 +76,45 @@ namespace JALLAVAN.Tests
             }
         }
 
-        // needs WINAPI_CTL exported by build-and-test.sh: the stand-in reads it when it loads
+        // passes WM_DEVICECHANGE to the device layer and the connection state to the main window, as
+        // Main.WndProc does
+        class Host : Form
+        {
+            public Main Main;
+
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == 0x0219)
+                    Hid.OnDeviceChange(m);
+                if (m.Msg == (int)FileIO.MyWINmessage.MY_MSG && m.WParam.ToInt32() == 1)
+                    Main.DeviceConnect(m.LParam.ToInt32() == 0);
+                base.WndProc(ref m);
+            }
+        }
+
+        // needs WINAPI_CTL exported by build-and-test.sh: the stand-in reads it when it loads. The
+        // no-device tip is modal: the keyboard comes back while it shows.
         [Fact]
-        public void UnplugAndPlug_ReachTheWindowAsMyMsg()
+        public void UnplugAndPlug_ShowAndEndTheTip_AndTheMainWindowIsEnabledAgain()
         {
             string ctl = Environment.GetEnvironmentVariable("WINAPI_CTL");
             Assert.False(string.IsNullOrEmpty(ctl), "WINAPI_CTL not set");
-            using (Host host = new Host())
+            // the window without Main's constructor, which reads the data files beside the program
+            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+            TabControlEx tabs = new TabControlEx();
+            tabs.TabPages.AddRange(new[] { new TabPage(), new TabPage(), new TabPage() });
+            typeof(Main).GetField("tabControlEx1", Any).SetValue(main, tabs);
+            NotDeciveTips tip = null;
+            System.Windows.Forms.Timer plug = new System.Windows.Forms.Timer { Interval = 200 };
+            plug.Tick += (s, e) =>
+            {
+                tip = Application.OpenForms.OfType<NotDeciveTips>().FirstOrDefault(f => f.Visible);
+                if (tip == null || main.KeyUsbCon) return;
+                plug.Stop();
+                File.AppendAllText(ctl, "plug\n");
+            };
+            using (Host host = new Host { Main = main })
             {
                 IntPtr old = Hid.frmMainHandle;
                 Hid.frmMainHandle = host.Handle;
@@ -106,18 +123,22 @@ namespace JALLAVAN.Tests
                 try
                 {
                     Assert.True(Hid.ExitfindMyDevice());
+                    main.Show();
+                    main.KeyUsbCon = true;
+                    plug.Start();
                     File.AppendAllText(ctl, "unplug\n");
-                    Wait(() => host.States.Count == 1);
-                    Assert.False(Hid.ExitfindMyDevice());
-                    File.AppendAllText(ctl, "plug\n");
-                    Wait(() => host.States.Count == 2);
+                    Wait(() => tip != null && main.KeyUsbCon);
                     Thread.Sleep(1000);
                 }
                 finally
                 {
+                    plug.Stop();
                     Hid.frmMainHandle = old;
+                    main.Dispose();
                 }
-                Assert.Equal(new[] { 1, 0 }, host.States);
+                Assert.NotNull(tip);
+                Assert.False(tip.Visible);
+                Assert.True(main.KeyUsbCon && main.Enabled);
                 Assert.True(Hid.ExitfindMyDevice());
             }
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -61,7 +63,7 @@ namespace JALLAVAN.Tests
         static FunctionFrom Page(byte key)
         {
             FunctionFrom page = new FunctionFrom();
-            DeviceInfo.KeyboardReatonDateList = new System.Collections.ArrayList(new int[1280]);
+            DeviceInfo.KeyboardReatonDateList = new ArrayList(new int[1280]);
             page.ReadMacro_event += () => DeviceInfo.KeyboardReatonDateList;
             page.Show();
             DeviceInfo.KeyCom = new CommonEntity { KeyBoradIndex = key, originalText = "K" };
@@ -85,6 +87,146 @@ namespace JALLAVAN.Tests
             Assert.Equal(new[] { 0, 0 }, KeyOnKeyboard(44));
             Assert.Equal(CommonType.None, DeviceInfo.KeyCom.ComType);
             page.Close();
+        }
+
+        static void Key(byte key, byte id, byte data)
+        {
+            Hid.SendToDevice64(new byte[] { 6, 4, 1, key, id, data }.Concat(new byte[58]).ToArray(), true, 0);
+        }
+
+        static void Mode(byte mode)
+        {
+            Hid.SendToDevice64(new byte[] { 6, 6, mode }.Concat(new byte[61]).ToArray(), true, 0);
+        }
+
+        static object Invoke(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        // The standard or the 105 page in a window as Main hosts it, with the key table read from the
+        // keyboard; run(page, panel of a key) clicks a key and opens its panel as a user does.
+        static void OnPage(bool is105, Action<UserControl, Func<string, FunctionFrom>> run)
+        {
+            // the 105 page is the GK1100's in a language other than Chinese or English
+            HIDCommonClass.DeviceType oldType = Hid._deviceType;
+            string oldLan = MyXML.Mylanguage;
+            if (is105)
+            {
+                Hid._deviceType = HIDCommonClass.DeviceType.GK1100;
+                MyXML.Mylanguage = "German";
+            }
+            // the key tables of the page, as Main chooses them
+            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+            GC.SuppressFinalize(main);
+            TabControlEx tabs = new TabControlEx();
+            tabs.TabPages.AddRange(new[] { new TabPage(), new TabPage(), new TabPage() });
+            typeof(Main).GetField("tabControlEx1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, tabs);
+            main.GetJuZhen();
+            main.SelectShowFrom();
+            DeviceInfo.IsApply = true;
+            using (Form host = new Form())
+            {
+                UserControl page = is105 ? (UserControl)new KeyBoardMain105() : new KeyBoardMain();
+                host.Controls.Add(page);
+                host.Show();
+                Invoke(page, "InitKeyBoard");
+                try
+                {
+                    Invoke(page, "KeyBoardData");
+                    Wait(() => Field<List<CommonEntity>>(page, "_CommEntitys5").Count == 128);
+                    run(page, name =>
+                    {
+                        Invoke(page, "Function_MouseClick", Field<ImageButton>(page, name), null);
+                        Invoke(page, "BtnKeySetting_MouseDown", null, null);
+                        return Field<FunctionFrom>(page, "_KeyFunForm");
+                    });
+                    Field<FunctionFrom>(page, "_KeyFunForm").Close();
+                }
+                finally
+                {
+                    foreach (string handler in new[] { "LoadKey", "Mode" })
+                    {
+                        HIDCommonClass.MacroNameRead d = (HIDCommonClass.MacroNameRead)Delegate.CreateDelegate(typeof(HIDCommonClass.MacroNameRead), page, handler);
+                        Hid.KeyRead_event -= d;
+                        Hid.Mode_event -= d;
+                    }
+                    Hid._deviceType = oldType;
+                    MyXML.Mylanguage = oldLan;
+                    main.GetJuZhen();
+                    main.SelectShowFrom();
+                }
+            }
+        }
+
+        static byte IndexOf(UserControl page, string name)
+        {
+            return MG400BLL.KeyCodeIndex.CodeToIndex((byte)Field<ImageButton>(page, name).value);
+        }
+
+        // mouse button, hotkey, web, media and program keys read back: type and function in the panel
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void KeysReadBackFromTheKeyboard_ShowTheirFunctionInThePanel(bool is105)
+        {
+            string[] keys = { "btnA", "btnB", "btnC", "btnD", "btnE" };
+            byte[][] set = { new byte[] { 0xB1, 0 }, new byte[] { 0xFA, 2 }, new byte[] { 0xAA, 0 }, new byte[] { 0x91, 0 }, new byte[] { 0xC0, 0 } };
+            int[][] shown = { new[] { 1, 1 }, new[] { 2, 11 }, new[] { 3, 1 }, new[] { 4, 1 }, new[] { 2, 17 } };
+            Mode(1);
+            OnPage(is105, (page, panel) =>
+            {
+                for (int i = 0; i < keys.Length; i++)
+                    Key(IndexOf(page, keys[i]), set[i][0], set[i][1]);
+                Invoke(page, "KeyBoardData");
+                Wait(() => Field<List<CommonEntity>>(page, "_CommEntitys1")[IndexOf(page, "btnA")].UsingID == 0xB1);
+                try
+                {
+                    for (int i = 0; i < keys.Length; i++)
+                    {
+                        FunctionFrom f = panel(keys[i]);
+                        Assert.Equal(shown[i], new[] { Field<ComboBox>(f, "myComTypeBox").SelectedIndex, Field<ComboBox>(f, "myFunctoinBox").SelectedIndex });
+                    }
+                }
+                finally
+                {
+                    foreach (string k in keys) Key(IndexOf(page, k), 0, 0);
+                }
+            });
+        }
+
+        // a key set in mode 2 or 4 is kept, on the page and in the profile, in that mode only
+        [Theory]
+        [InlineData(false, 2)]
+        [InlineData(true, 4)]
+        public void KeySetInAnotherMode_IsKeptInThatModeOnly(bool is105, byte mode)
+        {
+            Mode(mode);
+            try
+            {
+                OnPage(is105, (page, panel) =>
+                {
+                    int j = IndexOf(page, "btnJ");
+                    byte inMode1 = Field<List<CommonEntity>>(page, "_CommEntitys1")[j].UsingID;
+                    FunctionFrom f = panel("btnJ");
+                    Field<ComboBox>(f, "myComTypeBox").SelectedIndex = 1;
+                    Field<ComboBox>(f, "myFunctoinBox").SelectedIndex = 0;
+                    Invoke(f, "BtnSend_Click", null, EventArgs.Empty);
+                    Key((byte)j, 0, 0);
+                    Assert.Equal(0xB0, Field<List<CommonEntity>>(page, "_CommEntitys" + mode)[j].UsingID);
+                    Assert.Equal(inMode1, Field<List<CommonEntity>>(page, "_CommEntitys1")[j].UsingID);
+                    ArrayList saved = new ArrayList();
+                    List<ArrayList> macros = null;
+                    string type = null;
+                    int light = 0;
+                    MyXML.ReadMouseConfigure(DeviceInfo.ProfilePath + @"\" + DeviceInfo.UsingProFlie, ref saved, ref macros, ref type, ref light);
+                    Assert.Equal(new[] { "176", inMode1.ToString() }, new[] { saved[(mode - 1) * 256 + j * 2], saved[j * 2] });
+                });
+            }
+            finally
+            {
+                Mode(1);
+            }
         }
 
         [Fact]

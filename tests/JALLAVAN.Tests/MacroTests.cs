@@ -213,6 +213,13 @@ namespace JALLAVAN.Tests
             Call(f, "BtnDeleItem_MouseDown", null, null);
             Assert.Equal(new[] { 2, 2, 1, 1, 3, 0 }, Steps(f).Select(s => (int)s.EventType));
             Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Steps(f).Take(5).Select(s => s.Num));
+            // a delay step too; the size counts what is left, as it is sent
+            Call(f, "BtnDeleItem_MouseDown", null, null);
+            ArrayList data = Field<ArrayList>(f, "data");
+            data.Clear();
+            f.PackControlData();
+            Assert.Equal(36 + data.Count, Field<int>(f, "CmdSize"));
+            Assert.Equal(36 + data.Count + " bytes", Field<Label>(f, "labCmdSize").Text);
             Close(f);
         }
 

@@ -2551,7 +2551,7 @@ namespace JALLAVAN.Mouse
 
         /// <summary>
         /// The End row (EventType 0) cannot be deleted. Selecting the same index again selects the
-        /// row that followed the deleted one.
+        /// row that followed the deleted one. CmdSize loses the step's bytes.
         /// </summary>
         private void BtnDeleItem_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -2566,6 +2566,9 @@ namespace JALLAVAN.Mouse
                 MacroBar.Value = MacroBar.Maximum;
                 MacroBar._ThumbTop--;
                 listBoxMacroData.Items.Remove(item);
+                // Counted as when added: 3 for a delay, 5 for a move, 1 for the wheel, 2 for the rest
+                CmdSize -= item.EventType == 1 ? 3 : item.EventType == 6 || item.EventType == 7 ? 5 : item.EventType >= 8 ? 1 : 2;
+                labCmdSize.Text = CmdSize + " bytes";
                 SortNewItemNumber();
                 listBoxMacroData.SelectedIndex = selectedIndex;
             }

@@ -29,10 +29,15 @@ namespace Common
         public int MacroID;
     }
 
-    /// <summary>function type of a key assignment</summary>
+    /// <summary>
+    /// function type of a key assignment. The key pages name the types they read back from the
+    /// keyboard otherwise than the function form: each such name is the same type.
+    /// </summary>
     public enum CommonType
     {
-        None, Mouse, HotKEY, WWW, Media, Macro, KeyboardCom, News, MediaKey, MouseKey, KeyLetter, MultiMedia, KeyBoard, Windows
+        None, Mouse, HotKEY, WWW, Media, Macro, KeyboardCom = None,
+        News = Mouse, MediaKey = Media, MouseKey = HotKEY, KeyLetter = WWW,
+        MultiMedia = Mouse, KeyBoard = HotKEY, Windows = WWW
     }
 
     /// <summary>one macro step: action code and key index</summary>
