@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
@@ -48,11 +47,8 @@ namespace JALLAVAN.Tests
         [InlineData(HIDCommonClass.DeviceType.None, "English", 2, 83)]
         public void PageAndKeyTable_FollowModelAndLanguage(HIDCommonClass.DeviceType type, string lan, int page, int index31)
         {
-            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
-            GC.SuppressFinalize(main);
-            TabControlEx tabs = new TabControlEx();
-            tabs.TabPages.AddRange(new[] { new TabPage(), new TabPage(), new TabPage() });
-            typeof(Main).GetField("tabControlEx1", Any).SetValue(main, tabs);
+            Main main = TestKeyboard.MainWithPages();
+            TabControlEx tabs = (TabControlEx)typeof(Main).GetField("tabControlEx1", Any).GetValue(main);
             HIDCommonClass.DeviceType oldType = Hid._deviceType;
             string oldLan = MyXML.Mylanguage;
             Hid._deviceType = type;
@@ -99,12 +95,9 @@ namespace JALLAVAN.Tests
         {
             string ctl = Environment.GetEnvironmentVariable("WINAPI_CTL");
             Assert.False(string.IsNullOrEmpty(ctl), "WINAPI_CTL not set");
-            // the window without Main's constructor, which reads the data files beside the program
-            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+            // a window to show: Form's constructor on it
+            Main main = TestKeyboard.MainWithPages();
             typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
-            TabControlEx tabs = new TabControlEx();
-            tabs.TabPages.AddRange(new[] { new TabPage(), new TabPage(), new TabPage() });
-            typeof(Main).GetField("tabControlEx1", Any).SetValue(main, tabs);
             NotDeciveTips tip = null;
             System.Windows.Forms.Timer plug = new System.Windows.Forms.Timer { Interval = 200 };
             plug.Tick += (s, e) =>

@@ -117,11 +117,7 @@ namespace JALLAVAN.Tests
                 MyXML.Mylanguage = "German";
             }
             // the key tables of the page, as Main chooses them
-            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
-            GC.SuppressFinalize(main);
-            TabControlEx tabs = new TabControlEx();
-            tabs.TabPages.AddRange(new[] { new TabPage(), new TabPage(), new TabPage() });
-            typeof(Main).GetField("tabControlEx1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, tabs);
+            Main main = TestKeyboard.MainWithPages();
             main.GetJuZhen();
             main.SelectShowFrom();
             DeviceInfo.IsApply = true;

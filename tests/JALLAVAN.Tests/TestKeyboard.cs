@@ -1,5 +1,7 @@
 using System;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using Common;
 
 namespace JALLAVAN.Tests
@@ -23,6 +25,20 @@ namespace JALLAVAN.Tests
                 return;
             typeof(HIDCommonClass).GetField("hidHandle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(hid, new IntPtr(-1));
             hid.ExitfindMyDevice();
+        }
+
+        /// <summary>
+        /// The main window without its constructor (it reads the data files beside the program, here the
+        /// test host's folder), holding the three page tabs whose one SelectShowFrom chooses.
+        /// </summary>
+        public static Main MainWithPages()
+        {
+            Main main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+            GC.SuppressFinalize(main);
+            TabControlEx tabs = new TabControlEx();
+            tabs.TabPages.AddRange(new[] { new TabPage(), new TabPage(), new TabPage() });
+            typeof(Main).GetField("tabControlEx1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, tabs);
+            return main;
         }
     }
 }
