@@ -831,7 +831,8 @@ namespace JALLAVAN
             // which would drop a ValueIndex set before it.
             myComTypeBox.SelectedIndex = ComBoxindex;
             myComTypeBox.Invalidate();
-            myFunctoinBox.SelectedIndex = ValueIndex;
+            // An empty macro list leaves nothing to select.
+            myFunctoinBox.SelectedIndex = ValueIndex < myFunctoinBox.Items.Count ? ValueIndex : -1;
             myFunctoinBox.Invalidate();
             // With type None the flag is cleared, so the next user selection marks the profile as
             // not applied.
@@ -1055,9 +1056,13 @@ namespace JALLAVAN
 
         private void FunctionFrom_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is always cancelled. The close button and Alt+F4 only hide the form, so the
-            // instance, its selections and its event subscriptions carry over between showings.
-            e.Cancel = true;
+            // Closing by the user is cancelled. The close button and Alt+F4 only hide the form, so
+            // the instance, its selections and its event subscriptions carry over between
+            // showings. Application exit and Windows shutdown are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+            }
         }
 
         private void myFunctoinBox_DropDownClosed(object sender, EventArgs e)

@@ -680,6 +680,7 @@ namespace JALLAVAN
 			MacroFrom macroFrom = new MacroFrom();
 			macroFrom.DrawRed_Event += ResDrawRed;
 			macroFrom.ShowDialog();
+			macroFrom.Dispose();
 		}
 
 		public void ResDrawRed(int MacroID)

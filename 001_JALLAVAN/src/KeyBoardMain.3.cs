@@ -19,6 +19,7 @@ namespace JALLAVAN
             // A new update dialog is created on every click and shown modally.
             UpDateFrom frmUpdate = new UpDateFrom();
             frmUpdate.ShowDialog();
+            frmUpdate.Dispose();
         }
         
         private void BtnLight_MouseDown(object sender, MouseEventArgs e)
@@ -162,6 +163,7 @@ namespace JALLAVAN
                     DeviceInfo.IsSelectFromMain = true;
                     DeviceInfo.IsApply = true;
                 }
+                frm.Dispose();
             }
             return isappyClick;
         }
@@ -412,6 +414,7 @@ namespace JALLAVAN
             // A new disable-key dialog is created on every click and shown modally.
             DisableFrom dispForm = new DisableFrom();
             dispForm.ShowDialog();
+            dispForm.Dispose();
         }
         /// <summary>
         /// Pads the number to three digits and puts a dot between each digit: 121 gives "1.2.1", 45
@@ -460,6 +463,7 @@ namespace JALLAVAN
             pictureBoxScoll.Visible = true;
             pictureCaps.Visible = true;
             frm.ShowDialog();
+            frm.Dispose();
             pictureBoxNum.Visible = false;
             pictureWinlock.Visible = false;
             pictureBoxScoll.Visible = false;

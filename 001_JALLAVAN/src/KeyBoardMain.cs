@@ -153,6 +153,7 @@ namespace JALLAVAN
                             _update.AutoUpdate();
                             _update.Show();
                         }
+                        tipform.Dispose();
                     }
                 }
             }
@@ -646,8 +647,7 @@ namespace JALLAVAN
                 // isn't created yet it throws, and the empty catch drops the whole refresh.
                 this.Invoke((EventHandler)delegate
                 {
-                    // Only modes 1 to 3 redraw every key here. For modes 4 and 5, only the
-                    // selected key below is updated.
+                    // Each of the modes 1 to 5 redraws every key from its own list.
                     switch (DeviceInfo._findHidBll._myHid.KeyBoardMode)
                     {
                         case 1:
@@ -669,6 +669,18 @@ namespace JALLAVAN
                             {
                                 CommonEntity node = entity;
                                 SetModeData(node);
+                            }
+                            break;
+                        case 4:
+                            foreach (CommonEntity entity in _CommEntitys4)
+                            {
+                                SetModeData(entity);
+                            }
+                            break;
+                        case 5:
+                            foreach (CommonEntity entity in _CommEntitys5)
+                            {
+                                SetModeData(entity);
                             }
                             break;
                     }

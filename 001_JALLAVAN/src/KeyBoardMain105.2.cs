@@ -789,6 +789,7 @@ namespace JALLAVAN
             MacroFrom Mac = new MacroFrom();
             Mac.DrawRed_Event += new MacroFrom.DrawRed(ResDrawRed);
             Mac.ShowDialog();
+            Mac.Dispose();
         }
 
         /// <summary>
@@ -972,7 +973,7 @@ namespace JALLAVAN
         /// <param name="e"></param>
         private void imageButton2_MouseDown(object sender, MouseEventArgs e)
         {
-            if (_myKeyPage.TabPages.Count > 0)
+            if (_myKeyPage.TabPages.Count > 1)
             {
                     // Switches to the second tab page.
                     _myKeyPage.SelectedTab = _myKeyPage.TabPages[1];
@@ -984,6 +985,7 @@ namespace JALLAVAN
             // The update dialog is modal, so this handler waits until it closes.
             UpDateFrom UpdateFROM = new UpDateFrom();
             UpdateFROM.ShowDialog();
+            UpdateFROM.Dispose();
         }
 
         private void BtnLight_MouseDown(object sender, MouseEventArgs e)

@@ -163,6 +163,7 @@ namespace JALLAVAN
                     DeviceInfo.IsSelectFromMain = true;
                     DeviceInfo.IsApply = true;
                 }
+                from.Dispose();
             }
             return returnflag;
         }
@@ -448,6 +449,7 @@ namespace JALLAVAN
         {
             DisableFrom DF = new DisableFrom();
             DF.ShowDialog();
+            DF.Dispose();
         }
         #endregion
 
@@ -495,6 +497,7 @@ namespace JALLAVAN
             // ShowDialog blocks, so the four indicator overlays are visible exactly while the
             // indicator colour dialog is open.
             showLockKeyColorFrom.ShowDialog();
+            showLockKeyColorFrom.Dispose();
             this.pictureBoxNum.Visible = false;
             this.pictureWinlock.Visible = false;
             this.pictureBoxScoll.Visible = false;

@@ -45,8 +45,8 @@ namespace JALLAVAN
             pictureBoxScoll.Size = new Size(45, 45);
             pictureWinlock.Size = new Size(45, 45);
             pictureBoxNum.Size = new Size(45, 45);
-            // SetRussianUI does not overwrite these captions, so keys such as Ctrl keep "Strg"
-            // after switching.
+            // SetRussianUI does not overwrite these captions, so keys such as ñ keep their Spanish
+            // caption after switching.
             btnUpdot.Text = "º";
             btn11.Text = "'";
             btn12.Text = "¡";
@@ -58,8 +58,8 @@ namespace JALLAVAN
             btnComma.Text = ",";
             btndowndot.Text = ".";
             btnQI.Text = "-";
-            btnCtrlL.Text = "Strg";
-            btnCtrlR.Text = "Strg";
+            btnCtrlL.Text = "Ctrl";
+            btnCtrlR.Text = "Ctrl";
             btnLAlt.Text = "Alt";
             btnAltR.Text = "Alt Gr";
             btnPsc.Text = "Impr Pt";

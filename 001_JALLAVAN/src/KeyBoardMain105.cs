@@ -720,7 +720,7 @@ namespace JALLAVAN
 				// Invoke throws when the control has no handle yet, and the catch drops that call.
 				Invoke((EventHandler) delegate(object sender, EventArgs e)
 				{
-					// Only modes 1 to 3 repaint the key markers. Modes 4 and 5 skip the loop.
+					// Each of the modes 1 to 5 repaints the key markers from its own list.
 					switch (DeviceInfo._findHidBll._myHid.KeyBoardMode)
 					{
 						case 1:
@@ -747,6 +747,22 @@ namespace JALLAVAN
 							{
 								CommonEntity Enitity3 = commonEntity3;
 								this.SetModeData(Enitity3);
+							}
+							break;
+						}
+						case 4:
+						{
+							foreach (CommonEntity commonEntity4 in this._CommEntitys4)
+							{
+								this.SetModeData(commonEntity4);
+							}
+							break;
+						}
+						case 5:
+						{
+							foreach (CommonEntity commonEntity5 in this._CommEntitys5)
+							{
+								this.SetModeData(commonEntity5);
 							}
 							break;
 						}

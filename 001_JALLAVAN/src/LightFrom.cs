@@ -468,7 +468,8 @@ namespace JALLAVAN
             }
             else if (MyLightType == 4)
             {
-                if (DeviceInfo._findHidBll._myHid._deviceType == Common.HIDCommonClass.DeviceType.typeKeyBoard)
+                // Mode 4 allows speed only, on either model, as in GetLightType.
+                if (DeviceInfo._findHidBll._myHid._deviceType == Common.HIDCommonClass.DeviceType.typeKeyBoard || DeviceInfo._findHidBll._myHid._deviceType == Common.HIDCommonClass.DeviceType.typeMouse)
                 {
                     groupBoxspeed.Enabled = true;
                     groupBoxlightlv.Enabled = false;
@@ -674,10 +675,13 @@ namespace JALLAVAN
 
         private void LightFrom_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The close request is always cancelled, so this window is never disposed through
-            // Close and keeps its state for the next Show. The close picture and Alt+F4 hide it
-            // instead.
-            e.Cancel = true;
+            // A close by the user is cancelled, so this window is never disposed through Close and
+            // keeps its state for the next Show. The close picture and Alt+F4 hide it instead.
+            // Application exit and Windows shutdown are let through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
@@ -692,17 +696,20 @@ namespace JALLAVAN
                 {
                     WaveColorFrom _waveColorFrom = new WaveColorFrom();
                     _waveColorFrom.ShowDialog();
+                    _waveColorFrom.Dispose();
                 }
                 else
                 {
                     ShowColorFrom _showcolorFrom = new ShowColorFrom();
                     _showcolorFrom.ShowDialog();
+                    _showcolorFrom.Dispose();
                 }
             }
             else
             {
                 ShowColorFrom _showcolorFrom = new ShowColorFrom();
                 _showcolorFrom.ShowDialog();
+                _showcolorFrom.Dispose();
             }
         }
     }

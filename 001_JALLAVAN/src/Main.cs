@@ -274,7 +274,7 @@ namespace JALLAVAN
                                         {
                                             FileIO.PostMessage(handle, WM_HSCROLL, SB_LEFT, (int)handle_sub);
                                             FileIO.PostMessage(handle, WM_HSCROLL, SB_ENDSCROLL, (int)handle_sub);
-                                            IntPtr handle_sub_sub = FileIO.GetWindow(handle_sub, 2);
+                                            IntPtr handle_sub_sub = handle_sub;
                                             while (handle_sub_sub != IntPtr.Zero)
                                             {
                                                 handle_sub_sub = FileIO.GetWindow(handle_sub_sub, 2);
@@ -366,7 +366,7 @@ namespace JALLAVAN
                                         {
                                             FileIO.PostMessage(handle, WM_HSCROLL, SB_RIGHT, (int)handle_sub);
                                             FileIO.PostMessage(handle, WM_HSCROLL, SB_ENDSCROLL, (int)handle_sub);
-                                            IntPtr handle_sub_sub = FileIO.GetWindow(handle_sub, 2);
+                                            IntPtr handle_sub_sub = handle_sub;
                                             while (handle_sub_sub != IntPtr.Zero)
                                             {
                                                 handle_sub_sub = FileIO.GetWindow(handle_sub_sub, 2);
@@ -534,16 +534,16 @@ namespace JALLAVAN
                     Process.GetCurrentProcess().Kill();
                 }
             }
-            if ((int)m.WParam == 1099)
+            if ((long)m.WParam == 1099)
             {
                 ShowTheFrom();
             }
             //更新完毕
-            if ((int)m.WParam == 1020)
+            if ((long)m.WParam == 1020)
             {
             }
             //通知更换灯
-            if ((int)m.WParam == 2211)
+            if ((long)m.WParam == 2211)
             {
                 // Light forms are null until created. Each existing one gets the current type,
                 // speed and level held by the HID layer.
@@ -559,14 +559,14 @@ namespace JALLAVAN
                 }
             }
             //MacroKeyClick事件使用
-            if ((int)m.WParam == 2192)
+            if ((long)m.WParam == 2192)
             {
                 // LParam is the index given to MyXML.ReadAdress. The returned string is started
                 // directly.
                 string M2 = MyXML.ReadAdress((int)m.LParam);
                 Process.Start(M2);
             }
-            if ((int)m.WParam == 3192)
+            if ((long)m.WParam == 3192)
             {
                 // The program list is read from the profile in use (ProfilePath\UsingProFlie),
                 // with LParam as the entry index. RunProgram starts nothing for a null or empty
@@ -575,7 +575,7 @@ namespace JALLAVAN
                 RunProgram(M2);
             }
 
-            if ((int)m.WParam == 2007)
+            if ((long)m.WParam == 2007)
             {
                 DeviceInfo._findHidBll.GetKeyboardRelationInfo(0x03);
             }
@@ -655,6 +655,7 @@ namespace JALLAVAN
                     {
                         UpDateFrom N1 = new UpDateFrom();
                         N1.ShowDialog();
+                        N1.Dispose();
                     }
                     else
                     {
@@ -746,11 +747,12 @@ namespace JALLAVAN
             else if (DeviceInfo._findHidBll._myHid.IsKeyboardinUpdateMode)
             {
                 // A new update window is created only when none exists or the previous one was
-                // disposed. Otherwise the existing one is activated.
+                // disposed, as it is once closed. Otherwise the open one is activated.
                 if (UPdataFrom == null || UPdataFrom.IsDisposed)
                 {
                     UPdataFrom = new UpDateFrom();
                     UPdataFrom.ShowDialog();
+                    UPdataFrom.Dispose();
                 }
                 else
                 {

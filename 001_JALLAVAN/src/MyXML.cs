@@ -174,11 +174,10 @@ namespace JALLAVAN
             ArrayList LanList = new ArrayList();
             XmlNode root = XmlDoc.SelectSingleNode("//KeyBoardIndex");
 
-            if (root.SelectSingleNode("//Index") != null)
+            if (root.SelectSingleNode("//Index") != null && root.SelectSingleNode("//Index").InnerText != "")
             {
-                // The text must be a number in the Int16 range -32768..32767. The empty Index that
-                // CreatHotkey writes makes Convert.ToInt16 throw FormatException. Without any
-                // Index, the result is 0.
+                // The text must be a number in the Int16 range -32768..32767. Without any Index, or
+                // with the empty one that CreatHotkey writes, the result is 0.
                 key = Convert.ToInt16(root.SelectSingleNode("//Index").InnerText);
             }
             return key;
@@ -402,9 +401,7 @@ namespace JALLAVAN
             }
 
             RGBValue.InnerText = str;
-            // With an empty Datalist, str is empty and Substring(0, -1) throws
-            // ArgumentOutOfRangeException, so at least one item is required.
-            string aa = str.Substring(0, str.Length - 1);
+            string aa = str.TrimEnd(',');
             root.AppendChild(Type);
             root.AppendChild(RGBValue);
             
@@ -964,7 +961,8 @@ namespace JALLAVAN
         #region ProFile
         
         /// <summary>
-        /// The returned list is always empty.
+        /// The returned list is always empty. ProfileNameList.ini lies in the data folder, beside
+        /// DataBase.xml.
         /// </summary>
         public static ArrayList loadProfileToArrayList()
         {
@@ -973,11 +971,11 @@ namespace JALLAVAN
 
             if (StIsHighSystemVersion())
             {
-                filepath = UserDataBaseFile;
+                filepath = UserALLFilePath;
             }
             else
             {
-                filepath = DataBaseFile;
+                filepath = ALLFilePath;
             }
 
             FileStream stream = new FileStream(filepath+"\\ProfileNameList.ini",FileMode.Append,FileAccess.Write);

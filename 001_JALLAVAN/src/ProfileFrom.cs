@@ -254,8 +254,9 @@ namespace JALLAVAN
                 if (edit.DialogResult == DialogResult.OK && !string.IsNullOrEmpty(edit.TxtValue))
                 {
                     string txtNew = edit.TxtValue;
-                    // Name comparison is exact and case-sensitive.
-                    if (this._myArrayList.Exists(var => var == txtNew))
+                    // Other profiles' names are compared without case, as the file system compares
+                    // file names; only the profile's own name may change its case.
+                    if (this._myArrayList.Exists(var => var == txtNew || var != txtOld && string.Equals(var, txtNew, StringComparison.OrdinalIgnoreCase)))
                     {
                         Msgtitle msgtitle = new Msgtitle(DeviceInfo.liCurrentLan[122], DeviceInfo.liCurrentLan[116]);
                         msgtitle.TopMost = true;
@@ -351,8 +352,8 @@ namespace JALLAVAN
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            // Import is allowed while the list holds at most 30 entries.
-            if (listBoxProfile.Items.Count < 31)
+            // Import is allowed while the list holds fewer than 30 entries, as for a new profile.
+            if (listBoxProfile.Items.Count < 30)
             {
                 OpenFileDialog file = new OpenFileDialog();
                 file.Filter = "(*.xml)|*.xml";
@@ -366,7 +367,7 @@ namespace JALLAVAN
                     // not clash with an existing profile.
                     string filename = Path.GetFileNameWithoutExtension(fullname);
 
-                    if (_myArrayList.Exists(var => var == filename))
+                    if (_myArrayList.Exists(var => string.Equals(var, filename, StringComparison.OrdinalIgnoreCase)))
                     {
                         string myinfo = DeviceInfo.liCurrentLan[116];
                         string myinfo1 = DeviceInfo.liCurrentLan[124];
@@ -388,6 +389,8 @@ namespace JALLAVAN
 
                             this._myArrayList.Add(filename);
                             MyXML.WrieProfile(filename);
+                            this.ProfileBar.Maximum = this.listBoxProfile.Items.Count;
+                            this.ProfileBar.ThumbHeight = this.listBoxProfile.Height / this.listBoxProfile.ItemHeight;
                         }
                     }
                 }
@@ -551,9 +554,9 @@ namespace JALLAVAN
                     }
                     IsApply = false;
                 }
-                // IsApply is cleared here on every path, so the guard does not last into the
-                // background macro transfer.
-                IsApply = false;
+                // While macros are being sent the guard stays set; the worker clears it when the
+                // last macro is done.
+                IsApply = KeyboardDatalist.Count != 0;
                 this.listBoxProfile.Invalidate();
                 listBoxProfile.Focus();
             }
@@ -681,9 +684,9 @@ namespace JALLAVAN
                                                 myitem.CheckImage = false;
                                         }
                                         listBoxProfile.Invalidate();
+                                        listBoxProfile.Focus();
                                     });
                                     this.Invoke(myinvokevoid);
-                                    listBoxProfile.Focus();
                                     return;
                                 }
                                 else if (MacroCount < KeyboardDatalist.Count)
@@ -873,12 +876,16 @@ namespace JALLAVAN
         }
 
         /// <summary>
-        /// The window is never really closed: every Close() ends here and is cancelled, so the form
-        /// is reused. The buttons and Alt+F4 hide it instead.
+        /// The window is never really closed by the user: every Close() ends here and is cancelled,
+        /// so the form is reused. The buttons and Alt+F4 hide it instead. Application exit and
+        /// Windows shutdown are let through.
         /// </summary>
         private void ProfileFrom_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+            }
         }
 
         private void ProfileBar_Scroll(object sender, EventArgs e)

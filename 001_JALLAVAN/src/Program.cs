@@ -89,11 +89,18 @@ namespace JALLAVAN
                     if (process.Id != current.Id)
                     {
                         //保证要打开的进程同已经存在的进程来自同一文件路径
-
-                        if (System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
+                        // A process whose main module can't be read (another user's, another
+                        // bitness) is passed over; the search goes on.
+                        try
                         {
-                            //返回已经存在的进程 
-                            return process;
+                            if (System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
+                            {
+                                //返回已经存在的进程 
+                                return process;
+                            }
+                        }
+                        catch (Exception)
+                        {
                         }
                     }
                 }

@@ -252,13 +252,15 @@ namespace JALLAVAN
         /// <summary>
         /// Chooses the bootloader host class and device path from whatever bootloader device is
         /// attached. The TK500 VID/PID pair from app settings is tried first, then the NEW pair as
-        /// a fallback.
+        /// a fallback. A device that is gone is forgotten.
         /// </summary>
         private void SetDevice()
         {
 
             try
             {
+                _cyDevice = null;
+                _hidDevice = null;
                 // Settings hold VID/PID as hex strings parsed with base 16, e.g. "04B4" gives
                 // 1204. A missing key throws on ToString and lands in the catch.
                 if (_cyDevices.Count > 0) _cyDevice = _cyDevices[(Convert.ToInt32(ConfigurationManager.AppSettings["TK500UPDATEVID"].ToString(), 16)), (Convert.ToInt32(ConfigurationManager.AppSettings["TK500UPDATEPID"].ToString(), 16))] as CyUSBDevice;
@@ -437,6 +439,7 @@ namespace JALLAVAN
             UpDateBar.StartPosition = FormStartPosition.CenterParent;
 
             UpDateBar.ShowDialog();
+            UpDateBar.Dispose();
         }
         #region 更新窗体语言
         /// <summary>
@@ -510,6 +513,12 @@ namespace JALLAVAN
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // The device lists end their plug and play notifications with the window.
+            if (disposing && _cyDevices != null)
+            {
+                _cyDevices.Dispose();
+                _hidDevices.Dispose();
             }
             base.Dispose(disposing);
         }

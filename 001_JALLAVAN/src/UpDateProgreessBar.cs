@@ -142,6 +142,12 @@ namespace JALLAVAN
             UpdateThreadData data2 = (UpdateThreadData)data;
             string fileName = data2.fileName;
             string path = data2.Path;
+            // Without a bootloader device there is nothing to flash: SetDevice has already moved
+            // the bar to its end.
+            if (this.Bootloader == null)
+            {
+                return;
+            }
             // Blocks this worker thread until the bootloader returns its result code.
             int hr = this.Bootloader.UpdateFirmware(fileName, path);
             if (!SUCCEEDED(hr))
@@ -159,12 +165,14 @@ namespace JALLAVAN
         /// <summary>
         /// TK500 IDs are tried first, and NEW IDs only when that lookup left the field null. The
         /// CyUSB check runs last, so when both devices are present the CyUSB bootloader and path
-        /// win.
+        /// win. A device that is gone is forgotten.
         /// </summary>
         private void SetDevice()
         {
             try
             {
+                this._cyDevice = null;
+                this._hidDevice = null;
                 if (this._cyDevices.Count > 0)
                 {
                     // Settings hold VID and PID as hex text; a missing key or bad text throws and

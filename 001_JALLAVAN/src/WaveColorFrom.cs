@@ -156,8 +156,8 @@ namespace JALLAVAN
 		}
 
 		/// <summary>
-		/// Maps 0..255 to a level: 0 gives 0, 1..254 give value/17+1 (40 gives 3, 254 gives 15),
-		/// and 255 or more gives 15.
+		/// Maps 0..255 to a level: 0 gives 0, 1..254 give (value-1)/17+1 (40 gives 3, 51 gives 3,
+		/// 254 gives 15), and 255 or more gives 15. These are the bands SelectShowRBGValue uses.
 		/// </summary>
 		public byte SetColorVaule(int ColorValue)
 		{
@@ -172,7 +172,7 @@ namespace JALLAVAN
 				bool inRange = ColorValue >= 1 && ColorValue < 255;
 				if (inRange)
 				{
-					level = ColorValue / 17 + 1;
+					level = (ColorValue - 1) / 17 + 1;
 				}
 				else
 				{
@@ -248,6 +248,13 @@ namespace JALLAVAN
 		private void TxtBoxR_TextChanged(object sender, EventArgs e)
 		{
 			QQTextBox qqtextBox = sender as QQTextBox;
+			// Only digits are kept; the box is set again without the other characters.
+			string digits = new string(Array.FindAll(qqtextBox.Text.ToCharArray(), c => c >= '0' && c <= '9'));
+			if (digits != qqtextBox.Text)
+			{
+				qqtextBox.Text = digits;
+				return;
+			}
 			// An emptied box falls back to "1" if another box shows "0", keeping the one-zero
 			// rule. Otherwise it becomes "0".
 			bool isEmpty = qqtextBox.Text == "";

@@ -780,12 +780,12 @@ namespace MG400BLL
                 {
                     if (entity.RFNormal_key == 0x00)
                     {
-                        str = SpecilaCodeTotext(entity.RFNormal_key);
+                        str = SpecilaCodeTotext(entity.RFSpecial_key);
                         str = str.Substring(0, str.Length - 1);
                     }
                     else
                     {
-                        str = SpecilaCodeTotext(entity.RFNormal_key) + KeyCodeIndex.myDictionary[entity.RFNormal_key];
+                        str = SpecilaCodeTotext(entity.RFSpecial_key) + KeyCodeIndex.myDictionary[entity.RFNormal_key];
                     }
                 }
             }
@@ -842,6 +842,11 @@ namespace MG400BLL
             if (binary.Substring(1, 1) == "1")
             {
                 str = str + "右Alt+";
+            }
+
+            if (binary.Substring(0, 1) == "1")
+            {
+                str = str + "右Win+";
             }
             
             return str;

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
+using Common;
 using CyUSB;
 using PSoC1_USB_Bootloader_Host;
 using Xunit;
@@ -57,6 +60,30 @@ namespace JALLAVAN.Tests
             Assert.Equal(0x60, image.Length);   // padded to whole 32-byte blocks
             Assert.Equal(new byte[] { 1, 2, 3, 4, 0xFF }, new[] { image[0], image[1], image[2], image[3], image[4] });
             Assert.Equal(0xBB, image[0x41]);
+        }
+
+        // no keyboard in its bootloader: the progress window runs its bar to the end, and its worker
+        // ends without flashing (the test host keeps a failed thread from ending the process, so the
+        // worker's method runs here once more)
+        [Fact]
+        public void ProgressWindow_WithoutBootloaderDevice_GoesToItsEnd()
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic;
+            UpDateProgreessBar bar = new UpDateProgreessBar(UpdateFile(Good), "none");
+            try
+            {
+                Assert.True(((Thread)typeof(UpDateProgreessBar).GetField("tt", Any).GetValue(bar)).Join(2000));
+                typeof(UpDateProgreessBar).GetMethod("UpdateFirmware", Any).Invoke(bar, new[] { typeof(UpDateProgreessBar).GetField("data", Any).GetValue(bar) });
+                ProgressBarEx progress = (ProgressBarEx)typeof(UpDateProgreessBar).GetField("progressBarEx1", Any).GetValue(bar);
+                Assert.Equal(progress.Maximum, progress.Value);
+            }
+            finally
+            {
+                // before the bar's timer could tick: at its end it ends the process
+                bar.Dispose();
+                foreach (string list in new[] { "_cyDevices", "_hidDevices" })
+                    ((IDisposable)typeof(UpDateProgreessBar).GetField(list, Any).GetValue(bar)).Dispose();
+            }
         }
 
         [Fact]

@@ -54,6 +54,28 @@ namespace JALLAVAN.Tests
             Assert.Equal("/usr/bin/xterm", MyXML.LoadTheProgram(path, 5));
         }
 
+        // Key.xml: the empty Index that CreatHotkey adds reads as 0 until one is written
+        [Fact]
+        public void KeyboardIndex_ReadsZeroUntilWritten()
+        {
+            string kept = MyXML.LanFolderDirKey, keptUser = MyXML.UserLanFolderDirKey;
+            string path = Temp("Key.xml", "");
+            File.Delete(path);
+            MyXML.LanFolderDirKey = MyXML.UserLanFolderDirKey = path;
+            try
+            {
+                MyXML.CreatHotkey();
+                Assert.Equal(0, MyXML.ReadKeyBoardIndex());
+                MyXML.WriteHotkey(5);
+                Assert.Equal(5, MyXML.ReadKeyBoardIndex());
+            }
+            finally
+            {
+                MyXML.LanFolderDirKey = kept;
+                MyXML.UserLanFolderDirKey = keptUser;
+            }
+        }
+
         [Fact]
         public void MissingOrBrokenFiles_TakeTheCodesErrorPaths()
         {

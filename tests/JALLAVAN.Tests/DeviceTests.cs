@@ -138,17 +138,52 @@ namespace JALLAVAN.Tests
 
         // BtnVison minimises the same window (not seen here: Xvfb runs no window manager)
         [Fact]
-        public void NoDevicePage_CloseHidesItsWindow()
+        public void NoDevicePage_ShowsItsMessage_AndCloseHidesItsWindow()
         {
             using (Form host = new Form())
             {
                 NotDevice page = new NotDevice();
                 host.Controls.Add(page);
                 host.Show();
+                Assert.True(page.Controls["title"].Visible);
                 page._handle = host.Handle;
                 Call(page, "btnClose_Click");
                 Assert.False(host.Visible);
             }
+        }
+
+        // while the keyboard updates, each tray double-click opens the update window, also after the
+        // last one was closed
+        [Fact]
+        public void TrayDoubleClickInUpdateMode_OpensTheUpdateWindowEachTime()
+        {
+            DeviceInfo._fontname = "Segoe UI";
+            Main main = TestKeyboard.MainWithPages();
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(main, null);
+            int shown = 0;
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 100 };
+            close.Tick += (s, e) =>
+            {
+                UpDateFrom update = Application.OpenForms.OfType<UpDateFrom>().FirstOrDefault(f => f.Visible);
+                if (update == null) return;
+                shown++;
+                Call(update, "btnClose_Click");
+            };
+            bool old = Hid.IsKeyboardinUpdateMode;
+            Hid.IsKeyboardinUpdateMode = true;
+            close.Start();
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                    typeof(Main).GetMethod("MainIcon_MouseDoubleClick", Any).Invoke(main, new object[] { null, null });
+            }
+            finally
+            {
+                close.Stop();
+                Hid.IsKeyboardinUpdateMode = old;
+                main.Dispose();
+            }
+            Assert.Equal(2, shown);
         }
 
         [Fact]

@@ -225,6 +225,15 @@ namespace JALLAVAN.Tests
             }
         }
 
+        // a wireless combination names the modifiers of its modifier byte, then its key
+        [Fact]
+        public void WirelessCombination_NamesItsModifiersAndKey()
+        {
+            if (MG400BLL.KeyCodeIndex.myDictionary.Count == 0) MG400BLL.KeyCodeIndex.FindCode();
+            Assert.Equal("左Ctrl+左Alt", DeviceInfo._findHidBll.CombinedkeyToText(new NewMouseEntity { RFID = 0xFD, RFSpecial_key = 5 }, 1));
+            Assert.Equal("左Shift+A", DeviceInfo._findHidBll.CombinedkeyToText(new NewMouseEntity { RFID = 0xFD, RFSpecial_key = 2, RFNormal_key = 4 }, 1));
+        }
+
         [Fact]
         public void DisableKeys_StateIsSentAndReadBack()
         {

@@ -87,12 +87,35 @@ namespace JALLAVAN.Tests
         [Fact]
         public void ModeLevelSpeed_AreAppliedAndReadBack()
         {
-            LightFrom f = Panel("BtnMode3");
+            // mode 4 after mode 0 allows the speed only
+            LightFrom f = Panel("BtnMode1");
+            Call(f, "BtnMode1_Click", Field<ImageButton>(f, "BtnMode5"));
+            Assert.True(Field<GroupBox>(f, "groupBoxspeed").Enabled);
+            Assert.False(Field<GroupBox>(f, "groupBoxlightlv").Enabled);
+            f.Dispose();
+            f = Panel("BtnMode3");
             Field<RadioButton>(f, "radiolight3").Checked = true;
             Field<RadioButton>(f, "radiospeed4").Checked = true;
             Call(f, "imageButton11_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal(new[] { 2, 2, 3 }, Light());
             f.Dispose();
+        }
+
+        // the user's close only hides the side panels; application exit and shutdown close them
+        [Theory]
+        [InlineData(typeof(LightFrom))]
+        [InlineData(typeof(ProfileFrom))]
+        public void SidePanel_CancelsTheUsersCloseOnly(Type type)
+        {
+            using (Form f = (Form)Activator.CreateInstance(type))
+            {
+                foreach (CloseReason reason in new[] { CloseReason.UserClosing, CloseReason.ApplicationExitCall, CloseReason.WindowsShutDown })
+                {
+                    FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+                    typeof(Form).GetMethod("OnFormClosing", Any).Invoke(f, new object[] { e });
+                    Assert.Equal(reason == CloseReason.UserClosing, e.Cancel);
+                }
+            }
         }
 
         [Fact]
@@ -152,6 +175,7 @@ namespace JALLAVAN.Tests
         [Theory]
         [InlineData(0, 0, 0, 0)]
         [InlineData(40, 3, 40, 40)]
+        [InlineData(51, 3, 51, 51)]
         [InlineData(100, 6, 40, 102)]
         [InlineData(254, 15, 240, 240)]
         [InlineData(255, 15, 200, 255)]
@@ -173,6 +197,10 @@ namespace JALLAVAN.Tests
             Assert.Equal(0, r.Value);
             Assert.Equal(1, g.Value);
             Assert.Equal("1", Field<TextBox>(w, "TxtBoxG").Text);
+            // only the digits typed into a box are kept
+            Field<TextBox>(w, "TxtBoxR").Text = "7a";
+            Assert.Equal("7", Field<TextBox>(w, "TxtBoxR").Text);
+            Assert.Equal(7, r.Value);
         }
 
         [Fact]
@@ -275,7 +303,7 @@ namespace JALLAVAN.Tests
                 ImageButton a = Field<ImageButton>(page, "btnA");
                 byte key = (byte)MG400BLL.KeyCodeIndex.CodeToIndex((byte)a.value);
                 string plain = Look(a);
-                Ask(6, 2);
+                Ask(6, 4);
                 Hid.SendToDevice64(new byte[] { 6, 4, 1, key, 0, 0 }.Concat(new byte[58]).ToArray(), true, 0);
                 Ask(6, 1);
                 Hid.SendToDevice64(new byte[] { 6, 4, 1, key, 0x96, 0 }.Concat(new byte[58]).ToArray(), true, 0);
@@ -286,9 +314,9 @@ namespace JALLAVAN.Tests
                     Wait(() => page._CommEntitys5.Count == 128 && Look(a) != plain);
                     string used = Look(a);
                     Assert.NotEqual(plain, used);
-                    File.AppendAllText(ctl, "mode 2\n");
+                    File.AppendAllText(ctl, "mode 4\n");
                     Wait(() => Look(a) == plain);
-                    Assert.Equal(2, Hid.KeyBoardMode);
+                    Assert.Equal(4, Hid.KeyBoardMode);
                     Assert.Equal(plain, Look(a));
                     File.AppendAllText(ctl, "mode 1\n");
                     Wait(() => Look(a) == used);

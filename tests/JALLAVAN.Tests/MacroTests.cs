@@ -305,6 +305,11 @@ namespace JALLAVAN.Tests
             page.ShowCominformation();
             Assert.Equal(5, type.SelectedIndex);
             Assert.Equal("Bound", function.Text);
+            // with no macro names read yet, no function is chosen
+            MacroNameList.myMacroName.Clear();
+            page.ShowCominformation();
+            Assert.Equal(5, type.SelectedIndex);
+            Assert.Equal(-1, function.SelectedIndex);
             page.Close();
         }
 
@@ -322,6 +327,17 @@ namespace JALLAVAN.Tests
             list.SelectedIndex = 0;
             Call(f, "BtnMoveUp_MouseDown", null, null);
             Assert.Equal(new[] { 2, 3, 0 }, Steps(f).Select(s => (int)s.EventType));
+            Close(f);
+        }
+
+        // steps padded with zeros, as a reply or a file may hold them: the padding is no step
+        [Fact]
+        public void ZeroPaddedSteps_AreReadUpToThePadding()
+        {
+            MacroFrom f = Open();
+            Load(f, 2, 0x2c, 3, 0x2c, 0, 0, 0);
+            Assert.Equal(new[] { 2, 3, 0 }, Steps(f).Select(s => (int)s.EventType));
+            Assert.Equal(36 + 4, Field<int>(f, "CmdSize"));
             Close(f);
         }
 

@@ -127,6 +127,9 @@ namespace JALLAVAN.Tests
             Assert.Equal(new[] { "Profile0", "Profile1", "Profile2" }, MyXML.ReadProfile());
             Assert.Equal(File.ReadAllText(DeviceInfo.defaultProfile), File.ReadAllText(Path.Combine(Files, "Profile2.xml")));
             Assert.Equal("Profile2", ((ListBoxItem)List(form).SelectedItem).Title);
+            // opening the name list for writing keeps its names
+            Assert.Empty(MyXML.loadProfileToArrayList());
+            Assert.Equal(new[] { "Profile0", "Profile1", "Profile2" }, MyXML.ReadProfile());
         }
 
         [Fact]
@@ -194,6 +197,10 @@ namespace JALLAVAN.Tests
             List(form).Items.Add(new ListBoxItem { Title = "Macro" });
             Select(form, "Macro");
             Click(form, "BtnApply_Click");
+            // another Apply while the macros are sent is refused
+            Select(form, "Profile0");
+            Click(form, "BtnApply_Click");
+            Assert.Equal("Macro.xml", DeviceInfo.UsingProFlie);
             Assert.True(WaitFor(() => MacroNameList.myInfoData.Count >= 1280, 8000));
             Assert.Equal("M7", MacroNameList.myMacroName.Single().Name);
             Assert.Equal(150, Convert.ToInt32(MacroNameList.myInfoData[88]));

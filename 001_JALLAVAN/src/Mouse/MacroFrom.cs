@@ -486,6 +486,7 @@ namespace JALLAVAN.Mouse
                 BtnDeleItem.Enabled = true;
                 BtnMacroAdd.Enabled = true;
                 panelData.Enabled = true;
+                btnDelete.Enabled = true;
                 btnSt.Invalidate();
             }
         }
@@ -1460,7 +1461,8 @@ namespace JALLAVAN.Mouse
                 {
                     // Each case must advance Index by the full length of its step, matching
                     // PackControlData: 3 for a delay, 2 for a key or button, 5 for a move, and 1
-                    // for EventType 8 and 9.
+                    // for EventType 8 and 9. A byte that is no step, such as zero padding, is
+                    // skipped.
                     while (Index < Common.MacroNameList.myMacroData.Count)
                     {
                         int action = System.Convert.ToInt16(Common.MacroNameList.myMacroData[Index]);
@@ -1500,6 +1502,9 @@ namespace JALLAVAN.Mouse
                                 break;
                             case 9:
                                 ShowList(9, Index);
+                                Index++;
+                                break;
+                            default:
                                 Index++;
                                 break;
                         }
@@ -1706,6 +1711,8 @@ namespace JALLAVAN.Mouse
             }
             catch (System.Exception)
             {
+                // No row was added, so the step is not counted either.
+                num--;
             }
         }
 

@@ -67,6 +67,7 @@ namespace JALLAVAN.主界面
             UpDateFrom upform = new UpDateFrom();
             // Blocks until the update dialog is closed.
             upform.ShowDialog();
+            upform.Dispose();
         }
 
         private void BtnVison_Click(object sender, EventArgs e)
@@ -107,7 +108,7 @@ namespace JALLAVAN.主界面
             this.title.TabIndex = 1;
             this.title.Text = "Not Function Device";
             this.title.TextAlign = ContentAlignment.MiddleCenter;
-            this.title.Visible = false;
+            this.title.Visible = true;
             // 
             // btnClose
             // 

@@ -91,7 +91,7 @@ namespace Common
     public class NewMouseEntity
     {
         public byte USBID, USBNormal_key, USBSpecial_key;
-        public byte RFID, RFNormal_key;
+        public byte RFID, RFNormal_key, RFSpecial_key;
     }
 
     /// <summary>how macros are exported</summary>
