@@ -1066,9 +1066,9 @@ namespace JALLAVAN
             this.btndadUp.BackColor = System.Drawing.Color.Transparent;
             this.btndadUp.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btndadUp.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeMiddleRows();
+            this.InitializeTopRowsAndButtons();
+            this.InitializeMenus();
         }
 
         #endregion

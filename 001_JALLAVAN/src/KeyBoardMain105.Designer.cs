@@ -1049,9 +1049,9 @@ namespace JALLAVAN
             btnX.HoverImage = null;
             btnX.id = 0;
             btnX.IsSmall = false;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeLowerRows();
+            InitializeUpperRows();
+            InitializeFunctionRowAndMenus();
         }
     }
 }

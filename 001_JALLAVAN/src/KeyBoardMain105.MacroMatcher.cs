@@ -12,17 +12,17 @@ namespace JALLAVAN
         /// <summary>
         /// Holds the entity whose UsingData is compared with each stored macro's MacroID.
         /// </summary>
-        private  sealed class DoComputeCompare
+        private sealed class MacroMatcher
         {
             public CommonEntity entity;
-            public DoComputeCompare()
+            public MacroMatcher()
             { }
             /// <summary>
             /// True only when the macro's id equals entity.UsingData.
             /// </summary>
-            public Boolean _Equals(MacroNameStruct var1)
+            public bool IsUsingMacro(MacroNameStruct macro)
             {
-                return var1.MacroID == entity.UsingData;
+                return macro.MacroID == entity.UsingData;
             }
         }
     }

@@ -2,7 +2,7 @@ namespace JALLAVAN
 {
 	public partial class KeyBoardMain105 : System.Windows.Forms.UserControl
 	{
-		private void InitializeComponentPart2()
+		private void InitializeLowerRows()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KeyBoardMain105));
 			this.btnX.Location = new System.Drawing.Point(187, 398);

@@ -7,7 +7,7 @@ namespace JALLAVAN
 {
     public partial class KeyBoardMain105 : UserControl
     {
-        private void InitializeComponentPart4()
+        private void InitializeFunctionRowAndMenus()
         {
             btnF10.Cursor = Cursors.Hand;
             btnF10.ForeColor = Color.White;

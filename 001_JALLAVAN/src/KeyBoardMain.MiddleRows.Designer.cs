@@ -2,7 +2,7 @@ namespace JALLAVAN
 {
     partial class KeyBoardMain
     {
-        private void InitializeComponentPart2()
+        private void InitializeMiddleRows()
         {
             this.btndadUp.DownImage = null;
             this.btndadUp.flag = 0;

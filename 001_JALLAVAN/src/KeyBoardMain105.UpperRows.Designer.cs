@@ -5,7 +5,7 @@ namespace JALLAVAN
         /// <summary>
         /// All keys share Function_MouseClick; each value is the key's HID usage code.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeUpperRows()
         {
             ((System.Windows.Forms.Control) btnPad8).ForeColor = System.Drawing.Color.White;
             this.btnPad8.HoverImage = (System.Drawing.Image) null;

@@ -2,7 +2,7 @@ namespace JALLAVAN
 {
     partial class KeyBoardMain
     {
-        private void InitializeComponentPart3()
+        private void InitializeTopRowsAndButtons()
         {
             this.btnChu.ToolTipText = null;
             this.btnChu.value = 84;
@@ -170,7 +170,7 @@ namespace JALLAVAN
             this.InitLockPicture(this.pictureCaps, "pictureCaps", global::JALLAVAN.Properties.Resources.CAPS_Nor, 52, 356, 73, 164);
         }
 
-        private void InitializeComponentPart4()
+        private void InitializeMenus()
         {
             // 
             // LightMenuStrip: BtnLight's menu, light panel or lock-key light colours
