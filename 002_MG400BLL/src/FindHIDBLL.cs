@@ -243,25 +243,24 @@ namespace MG400BLL
         public byte KeyValueToIndex(byte tem)
         {
             byte _temIndex = 0;
-            byte indexvar = 0;
             if (tem >= 65 && tem <= 90)            //大写字母
             {
                 // Letter keys map in one step. For example, 'A' 65 - 0x3D = 4, and 'Z' 90 gives
                 // 29.
-                return _temIndex = Convert.ToByte(tem - 0x3D);
+                return Convert.ToByte(tem - 0x3D);
             }
             else if (tem >= 49 && tem <= 57)       //数字
             {
                 // Digits 1..9 map in one step. For example, '1' 49 - 0x13 = 30, and '9' 57 gives
                 // 38. Digit 0 (48) is outside this range and is handled in the switch below,
                 // giving 0x27.
-                return _temIndex = Convert.ToByte(tem - 0x13);
+                return Convert.ToByte(tem - 0x13);
             }
             else if (tem >= 112 && tem <= 123)    //F1-F12系列
             {
                 // F keys map in one step. For example, F1 112 - 0x36 = 58 (0x3A) and F12 123 gives
                 // 69 (0x45). These match the F1 and F12 names in FindCode.
-                return _temIndex = Convert.ToByte(tem - 0x36);
+                return Convert.ToByte(tem - 0x36);
             }
 
             switch (tem)
@@ -425,9 +424,7 @@ namespace MG400BLL
                     return 0x00;
             }
 
-            // OR-ing into a zero byte leaves _temIndex unchanged.
-            indexvar |= _temIndex;
-            return indexvar;
+            return _temIndex;
         }
         #endregion
 
@@ -577,14 +574,14 @@ namespace MG400BLL
         {
             // The send runs on a new foreground thread, so the process stays alive until
             // SentMouseCmd returns. The caller does not wait for it.
-            Thread th = new Thread(new ThreadStart(myMethod));
+            Thread th = new Thread(new ThreadStart(SentMouseCmdThreadProc));
             th.Start();
         }
 
         /// <summary>
-        /// myMethod
+        /// SentMouseCmdThreadProc
         /// </summary>
-        void myMethod()
+        void SentMouseCmdThreadProc()
         {
             SentMouseCmd();
         }
@@ -628,15 +625,15 @@ namespace MG400BLL
         /// <returns>求和结果</returns>
         public int byteSum(byte[] sentbyte)
         {
-            int i = 0;
+            int sum = 0;
             // The last byte is left out because it is the slot the checksum goes into. The sum is
             // a plain int, and callers cast it to byte, keeping only the low 8 bits. For example,
             // a sum of 0x1234 is stored as 0x34. An empty array gives 0.
             for (int k = 0; k < sentbyte.Length - 1; k++)
             {
-                i += (byte)sentbyte[k];
+                sum += sentbyte[k];
             }
-            return i;
+            return sum;
         }
         #endregion
 
