@@ -602,10 +602,10 @@ namespace MG400BLL
             int len = 5;
             for (int i = 0; i < myMList.Count;i++)
             {
-                MouseCmdType type = (MouseCmdType)myMList[i];
-                data[len] = type.CmdType;
+                MouseCmdType cmd = (MouseCmdType)myMList[i];
+                data[len] = cmd.CmdType;
                 len++;
-                data[len] = type.MouseIndex;
+                data[len] = cmd.MouseIndex;
                 len++;
             }
             // These two bytes are written after the loop. They never overlap the pairs, which
@@ -862,21 +862,21 @@ namespace MG400BLL
             // first. For example, 'A' (0x0041) becomes 0x00, 0x41. The trimmed text therefore has
             // to be at most 15 characters to fit. Null or blank input gives an all-zero buffer.
             byte[] NameArray = new byte[30];
-            string srr1 = text.Trim();
-            string srr = "";
-            string srr3 = "";
-            if (!string.IsNullOrEmpty(srr1))
+            string trimmed = text.Trim();
+            string hexText = "";
+            string decimalText = "";
+            if (!string.IsNullOrEmpty(trimmed))
             {
-                char[] chararray = srr1.ToCharArray();
+                char[] chararray = trimmed.ToCharArray();
                 for (int i = 0; i < chararray.Length; i++)
                 {
-                    int k = chararray[i];
-                    srr = k.ToString("x");              //转换成16进制
-                    k = chararray[i];
-                    srr3 = k.ToString();                //转换成字符串
+                    int charCode = chararray[i];
+                    hexText = charCode.ToString("x");              //转换成16进制
+                    charCode = chararray[i];
+                    decimalText = charCode.ToString();                //转换成字符串
 
-                    NameArray[i * 2] = (byte)(Convert.ToInt32(srr3) >> 8);                    //右移
-                    NameArray[(i * 2) + 1] = (byte)Convert.ToInt32(srr3);
+                    NameArray[i * 2] = (byte)(Convert.ToInt32(decimalText) >> 8);                    //右移
+                    NameArray[(i * 2) + 1] = (byte)Convert.ToInt32(decimalText);
                 }
             }
             return NameArray;
@@ -888,23 +888,23 @@ namespace MG400BLL
         /// <returns>字符串</returns>
         public string ByteTOWore(byte[] namebyte)
         {
-            ArrayList aList = new ArrayList();
+            ArrayList hexUnits = new ArrayList();
             string allstr = "";
             // Each byte pair is read as one big-endian UTF-16 unit. Any 0000 pair is skipped
             // wherever it appears, not only at the end. With an odd length, the last byte is
             // ignored.
             for (int i = 0; i < namebyte.Length / 2; i++)
             {
-                string str = namebyte[i * 2].ToString("x2") + namebyte[(i * 2) + 1].ToString("x2");
-                if (str != "0000")
+                string hexUnit = namebyte[i * 2].ToString("x2") + namebyte[(i * 2) + 1].ToString("x2");
+                if (hexUnit != "0000")
                 {
-                    aList.Add(str);
+                    hexUnits.Add(hexUnit);
                 }
             }
-            for (int i = 0; i < aList.Count; i++)
+            for (int i = 0; i < hexUnits.Count; i++)
             {
                 // For example, "0041" parses to 0x41, which gives 'A'.
-                allstr += (char)int.Parse((string)aList[i], System.Globalization.NumberStyles.HexNumber);
+                allstr += (char)int.Parse((string)hexUnits[i], System.Globalization.NumberStyles.HexNumber);
             }
             return allstr;
         }
