@@ -462,7 +462,7 @@ namespace MG400BLL
                 //默认SendOut
                 case "Default":
                     //默认情况鼠标清除命令
-                    byte[] data_default = new byte[65];
+                    byte[] data_default = new byte[HIDCommonClass.REPORT_LEN];
                     _myMouseProtocol.MouseGetProtocl("Default", data_default);  //鼠标协议处理类mouseprotocl下，调用MouseGetProtocl方法——获取鼠标默认KEY
                     // The checksum goes in the last byte, and it must be written after the
                     // protocol bytes are filled in, because byteSum reads bytes 0..63.
@@ -471,7 +471,7 @@ namespace MG400BLL
                     break;
                 case "ClearAll":
                     //1.5键盘清除默认九键
-                    byte[] dataclear = new byte[65];                                  //新实例化一个65个byte的数组
+                    byte[] dataclear = new byte[HIDCommonClass.REPORT_LEN];                                  //新实例化一个65个byte的数组
                     _myProtocol.GetProtocl("ClearAll", dataclear);                           //调用协议处理类protocol下的GetProtocol方法--获取ClearAll数组，即清除全九键
                     result = _myHid.SendToDevice64(dataclear, false, 0);        //将清除九键的数组发送出去，并赋值给result值
 
@@ -487,7 +487,7 @@ namespace MG400BLL
 
                 case "ClearGKey":
                     //清除G1-G12的组合键
-                    byte[] clearG = new byte[65];                                   //新实例化一个65个byte的数组
+                    byte[] clearG = new byte[HIDCommonClass.REPORT_LEN];                                   //新实例化一个65个byte的数组
                     _myProtocol.GetProtocl("ClearGKey", clearG);                    //调用协议处理类protocol下的GetProtocol方法--获取ClearGKey自定义数组
                     result = _myHid.SendToDevice64(clearG, false, 0);        //将清除GN的数组发送出去，并赋值给result值
 
@@ -504,7 +504,7 @@ namespace MG400BLL
                     break;
                 case "SetMode":
                     //工作模式设置命令
-                    byte[] data_SetMode = new byte[65];                                                        //新实例化一个65个byte的数组
+                    byte[] data_SetMode = new byte[HIDCommonClass.REPORT_LEN];                                                        //新实例化一个65个byte的数组
                     // SetType must be set before GetProtocl, because the packet is built from the
                     // protocol object's current fields.
                     _myProtocol.SetType = 1;                                                                  //工作模式设置命令
@@ -514,7 +514,7 @@ namespace MG400BLL
                     break;
                 case "GetMode":
                     //获取工作模式命令
-                    byte[] data_GetMode = new byte[65];                                                        //新实例化一个65个byte的数组
+                    byte[] data_GetMode = new byte[HIDCommonClass.REPORT_LEN];                                                        //新实例化一个65个byte的数组
                     // The get request reuses the "SetMode" packet layout. SetType 2 and Mode 1 are
                     // set first so the built packet carries them. These fields stay changed on the
                     // shared protocol object after the call.
@@ -525,12 +525,12 @@ namespace MG400BLL
                     break;
                 case "AutoCheck":
                     //自动检测当前
-                    byte[] datacheck = new byte[65];                                             //新实例化一个65个byte的数组
+                    byte[] datacheck = new byte[HIDCommonClass.REPORT_LEN];                                             //新实例化一个65个byte的数组
                     _myProtocol.GetProtocl("AutoCheck", datacheck);                                        //调用协议处理类protocol下的GetProtocol方法--获取自动检测数组
                     result = _myHid.SendToDevice64(datacheck, false, 0);       //将自动检测数组发送出去，并赋值给result值
                     break;
                 case "FLASHSelect":
-                    byte[] dataFlash = new byte[65];                                             //新实例化一个65个byte的数组
+                    byte[] dataFlash = new byte[HIDCommonClass.REPORT_LEN];                                             //新实例化一个65个byte的数组
                     // R_Select and G_Number are reset before each build, so a FLASHSelect chained
                     // after a clear never carries values from an earlier call.
                     _myProtocol.R_Select = _myProtocol.R_UNUSED;                                //R_Select模式的值为【0x30】【未知模式】
@@ -541,7 +541,7 @@ namespace MG400BLL
                 case "SendKeyBoardMouseHook":
                     break;
                 case "AskSpace":
-                    byte[] dataAsk = new byte[65];
+                    byte[] dataAsk = new byte[HIDCommonClass.REPORT_LEN];
                     _myMouseProtocol.MouseGetProtocl("AskSpace", dataAsk);
 
                     //adatolen
@@ -592,7 +592,7 @@ namespace MG400BLL
         private void SentMouseCmd()
         {
             //发送当前命令
-            byte[] data = new byte[65];
+            byte[] data = new byte[HIDCommonClass.REPORT_LEN];
 
             _myMouseProtocol.MouseGetProtocl("SentMouseCommand", data);     //mouseprotocl类，调用MouseGetProtocl方法
 
@@ -961,7 +961,7 @@ namespace MG400BLL
         /// <param name="tag">标记</param>
         public void MacroSize(int tag)  
         {
-            byte[] data = new byte[65];
+            byte[] data = new byte[HIDCommonClass.REPORT_LEN];
             // Byte 0 stays 0 and the command starts at byte 1, which is why this buffer is 65
             // bytes long.
             data[0] = 0x00;                                              //自带的0，必须发送
