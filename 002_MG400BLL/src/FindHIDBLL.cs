@@ -238,32 +238,32 @@ namespace MG400BLL
         /// <summary>
         /// KeyValueToIndex(键值转索引方法：自己定义的)
         /// </summary>
-        /// <param name="tem">键值</param>
+        /// <param name="keyValue">键值</param>
         /// <returns>索引（为找到则返回0）</returns>
-        public byte KeyValueToIndex(byte tem)
+        public byte KeyValueToIndex(byte keyValue)
         {
             byte _temIndex = 0;
-            if (tem >= 65 && tem <= 90)            //大写字母
+            if (keyValue >= 65 && keyValue <= 90)            //大写字母
             {
                 // Letter keys map in one step. For example, 'A' 65 - 0x3D = 4, and 'Z' 90 gives
                 // 29.
-                return Convert.ToByte(tem - 0x3D);
+                return Convert.ToByte(keyValue - 0x3D);
             }
-            else if (tem >= 49 && tem <= 57)       //数字
+            else if (keyValue >= 49 && keyValue <= 57)       //数字
             {
                 // Digits 1..9 map in one step. For example, '1' 49 - 0x13 = 30, and '9' 57 gives
                 // 38. Digit 0 (48) is outside this range and is handled in the switch below,
                 // giving 0x27.
-                return Convert.ToByte(tem - 0x13);
+                return Convert.ToByte(keyValue - 0x13);
             }
-            else if (tem >= 112 && tem <= 123)    //F1-F12系列
+            else if (keyValue >= 112 && keyValue <= 123)    //F1-F12系列
             {
                 // F keys map in one step. For example, F1 112 - 0x36 = 58 (0x3A) and F12 123 gives
                 // 69 (0x45). These match the F1 and F12 names in FindCode.
-                return Convert.ToByte(tem - 0x36);
+                return Convert.ToByte(keyValue - 0x36);
             }
 
-            switch (tem)
+            switch (keyValue)
             {
                 case 32:            //01--Space         44
                     _temIndex = 0x2C;
