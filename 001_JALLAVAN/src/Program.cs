@@ -37,14 +37,14 @@ namespace JALLAVAN
             {
                 // Both titles are tried because either model's main window may be the one open;
                 // FindWindow returns a zero handle when no window matches.
-                IntPtr tmpIntPtr = FileIO.FindWindow(null, "BRIVERIA GK1050 Gaming KeyBoard");//找到已打开程序的窗口句柄
+                IntPtr gk1050Window = FileIO.FindWindow(null, "BRIVERIA GK1050 Gaming KeyBoard");//找到已打开程序的窗口句柄
 
                 // The open copy must handle message 1125 with lParam 101 for this to bring it
                 // forward.
-                FileIO.PostMessage(tmpIntPtr, 1125, 0, 101);//通过发送消息，使已经打开的应用程序窗口显示到最前端
-                IntPtr tmp2_IntPtr = FileIO.FindWindow(null, "BRIVERIA GK1100 Gaming KeyBoard");//找到已打开程序的窗口句柄
+                FileIO.PostMessage(gk1050Window, (int)FileIO.MyWINmessage.MY_MSG, 0, 101);//通过发送消息，使已经打开的应用程序窗口显示到最前端
+                IntPtr gk1100Window = FileIO.FindWindow(null, "BRIVERIA GK1100 Gaming KeyBoard");//找到已打开程序的窗口句柄
 
-                FileIO.PostMessage(tmp2_IntPtr, 1125, 0, 101);//通过发送消息，使已经打开的应用程序窗口显示到最前端
+                FileIO.PostMessage(gk1100Window, (int)FileIO.MyWINmessage.MY_MSG, 0, 101);//通过发送消息，使已经打开的应用程序窗口显示到最前端
             }
         }
 
@@ -121,16 +121,16 @@ namespace JALLAVAN
         {
             FileIO.ShowWindowAsync(instance.MainWindowHandle, FileIO.SW_SHOWNORMAL); //显示
             
-            IntPtr tmpIntPtr = FileIO.GetForegroundWindow();
+            IntPtr foregroundWindow = FileIO.GetForegroundWindow();
             
-            int targetId = FileIO.GetCurrentThreadId();
-            int currentId = FileIO.GetWindowThreadProcessId(tmpIntPtr, IntPtr.Zero);
+            int currentThreadId = FileIO.GetCurrentThreadId();
+            int foregroundThreadId = FileIO.GetWindowThreadProcessId(foregroundWindow, IntPtr.Zero);
             // 关联线程
-            FileIO.AttachThreadInput(targetId, currentId, true);
+            FileIO.AttachThreadInput(currentThreadId, foregroundThreadId, true);
             // 置顶窗口
             FileIO.BringWindowToTop(instance.MainWindowHandle);
             // 取消关联线程
-            FileIO.AttachThreadInput(targetId, currentId, false);
+            FileIO.AttachThreadInput(currentThreadId, foregroundThreadId, false);
         }
     }
 }
