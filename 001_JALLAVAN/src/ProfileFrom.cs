@@ -107,9 +107,9 @@ namespace JALLAVAN
 
             for (int i = 0; i < _myArrayList.Count; i++)
             {
-                ListBoxItem myI = new ListBoxItem();
-                myI.Title = _myArrayList[i];
-                listBoxProfile.Items.Add(myI);
+                ListBoxItem item = new ListBoxItem();
+                item.Title = _myArrayList[i];
+                listBoxProfile.Items.Add(item);
             }
 
             SetListBoxSelectindex();
@@ -231,9 +231,9 @@ namespace JALLAVAN
             }
             else
             {
-                string myinfo = DeviceInfo.liCurrentLan[116];
-                string myinfo1 = DeviceInfo.liCurrentLan[120];
-                Msgtitle msgtitle = new Msgtitle(myinfo1, myinfo, false);
+                string title = DeviceInfo.liCurrentLan[116];
+                string message = DeviceInfo.liCurrentLan[120];
+                Msgtitle msgtitle = new Msgtitle(message, title, false);
                 msgtitle.ShowDialog();
             }
         }
@@ -256,7 +256,7 @@ namespace JALLAVAN
                     string txtNew = edit.TxtValue;
                     // Other profiles' names are compared without case, as the file system compares
                     // file names; only the profile's own name may change its case.
-                    if (this._myArrayList.Exists(var => var == txtNew || var != txtOld && string.Equals(var, txtNew, StringComparison.OrdinalIgnoreCase)))
+                    if (this._myArrayList.Exists(name => name == txtNew || name != txtOld && string.Equals(name, txtNew, StringComparison.OrdinalIgnoreCase)))
                     {
                         Msgtitle msgtitle = new Msgtitle(DeviceInfo.liCurrentLan[122], DeviceInfo.liCurrentLan[116]);
                         msgtitle.TopMost = true;
@@ -267,7 +267,7 @@ namespace JALLAVAN
                         // 更改文件名
                         File.Move(DeviceInfo.ProfilePath + @"\" + txtOld + ".xml", DeviceInfo.ProfilePath + @"\" + txtNew + ".xml");
                         (this.listBoxProfile.SelectedItem as ListBoxItem).Title = edit.TxtValue;
-                        int index = this._myArrayList.FindIndex(var => var == txtOld);
+                        int index = this._myArrayList.FindIndex(name => name == txtOld);
                         this._myArrayList[index] = txtNew;
                         // 更改XML 的Value
                         MyXML.UpdateList(_myArrayList);
@@ -327,10 +327,10 @@ namespace JALLAVAN
 
         private void btnOut_Click(object sender, EventArgs e)
         {
-            ListBoxItem list1 = (ListBoxItem)this.listBoxProfile.SelectedItem;
+            ListBoxItem selectedItem = (ListBoxItem)this.listBoxProfile.SelectedItem;
             string fullname = string.Empty;
             string filename = string.Empty;
-            string filename1 = string.Empty;
+            string nameWithoutExtension = string.Empty;
 
             SaveFileDialog file = new SaveFileDialog();
             file.FileName = null;
@@ -342,10 +342,10 @@ namespace JALLAVAN
             {
                 fullname = file.FileName;
                 filename = System.IO.Path.GetFileName(fullname);
-                filename1 = System.IO.Path.GetFileNameWithoutExtension(fullname);
+                nameWithoutExtension = System.IO.Path.GetFileNameWithoutExtension(fullname);
                 // The last argument allows overwrite, since the save dialog has already chosen the
                 // target.
-                File.Copy(DeviceInfo.ProfilePath + @"\" + list1.Title + ".xml", fullname,true);
+                File.Copy(DeviceInfo.ProfilePath + @"\" + selectedItem.Title + ".xml", fullname,true);
             }
         }
 
@@ -367,11 +367,11 @@ namespace JALLAVAN
                     // not clash with an existing profile.
                     string filename = Path.GetFileNameWithoutExtension(fullname);
 
-                    if (_myArrayList.Exists(var => string.Equals(var, filename, StringComparison.OrdinalIgnoreCase)))
+                    if (_myArrayList.Exists(name => string.Equals(name, filename, StringComparison.OrdinalIgnoreCase)))
                     {
-                        string myinfo = DeviceInfo.liCurrentLan[116];
-                        string myinfo1 = DeviceInfo.liCurrentLan[124];
-                        Msgtitle msgtitle = new Msgtitle(myinfo1, myinfo, false);
+                        string title = DeviceInfo.liCurrentLan[116];
+                        string message = DeviceInfo.liCurrentLan[124];
+                        Msgtitle msgtitle = new Msgtitle(message, title, false);
                         msgtitle.ShowDialog();
                     }
                     else
@@ -404,9 +404,9 @@ namespace JALLAVAN
             // At least one profile always remains.
             if (listBoxProfile.Items.Count <= 1)
             {
-                string info1 = DeviceInfo.liCurrentLan[116];
-                string info2 = DeviceInfo.liCurrentLan[119];
-                Msgtitle msg = new Msgtitle(info2, info1, false);
+                string title = DeviceInfo.liCurrentLan[116];
+                string message = DeviceInfo.liCurrentLan[119];
+                Msgtitle msg = new Msgtitle(message, title, false);
                 msg.ShowDialog();
             }
             else
@@ -420,16 +420,16 @@ namespace JALLAVAN
                 // file.
                 if (nowName == nowPf)
                 {
-                    string info1 = DeviceInfo.liCurrentLan[116];
-                    string info2 = DeviceInfo.liCurrentLan[125];
-                    Msgtitle msgtitle = new Msgtitle(info2, info1, false);
+                    string title = DeviceInfo.liCurrentLan[116];
+                    string message = DeviceInfo.liCurrentLan[125];
+                    Msgtitle msgtitle = new Msgtitle(message, title, false);
                     msgtitle.ShowDialog();
                 }
                 else
                 {
-                    string info1 = DeviceInfo.liCurrentLan[29];
-                    string info2 = DeviceInfo.liCurrentLan[29] + "'" + nowName + "'";
-                    Msgtitle msgtitle = new Msgtitle(info2, info1);
+                    string title = DeviceInfo.liCurrentLan[29];
+                    string message = DeviceInfo.liCurrentLan[29] + "'" + nowName + "'";
+                    Msgtitle msgtitle = new Msgtitle(message, title);
                     if (msgtitle.ShowDialog() == DialogResult.OK)
                     {
                         // The file, the in-memory list and the stored name list are all updated
@@ -485,18 +485,18 @@ namespace JALLAVAN
                 IsApply = true;
                 DeviceInfo._findHidBll._myHid.Power_event += new HIDCommonClass.GetPower(CanSendMacro);
                 DeviceInfo._findHidBll._myHid.down_event += new HIDCommonClass.MacroDown(CanSendMacro);
-                byte[] getname1 = new byte[64];
-                getname1[0] = 6;
-                getname1[1] = 8;
-                getname1[2] = 2;
-                DeviceInfo._findHidBll._myHid.SendToDevice64(getname1, false, 0);
+                byte[] resetCommand = new byte[64];
+                resetCommand[0] = 6;
+                resetCommand[1] = 8;
+                resetCommand[2] = 2;
+                DeviceInfo._findHidBll._myHid.SendToDevice64(resetCommand, false, 0);
 
                 // The two commands share one buffer and differ only in byte 2. They are sent 150
                 // ms apart.
                 System.Threading.Thread.Sleep(150);
 
-                getname1[2] = (byte)1;
-                DeviceInfo._findHidBll._myHid.SendToDevice64(getname1, false, 0);
+                resetCommand[2] = (byte)1;
+                DeviceInfo._findHidBll._myHid.SendToDevice64(resetCommand, false, 0);
 
                 // issend must be true before the worker starts, or DownMacro's loop exits at once.
                 issend = true;
@@ -507,15 +507,15 @@ namespace JALLAVAN
                 KeyboardRelationList.Clear();
                 KeyboardDatalist.Clear();
                 MacroCount = 0;
-                string path = string.Empty;
-                int checksum = 0;
+                string deviceType = string.Empty;
+                int lightType = 0;
 
                 // 读取配置档
                 string profilePathAll = DeviceInfo.ProfilePath + @"\" + selectPf + ".xml";
                 // UsingProFlie is switched before the read. LoadProgramInXMl further down builds
                 // its path from it.
                 DeviceInfo.UsingProFlie = selectPf + ".xml";
-                MyXML.ReadMouseConfigure(profilePathAll, ref KeyboardRelationList, ref KeyboardDatalist, ref path, ref checksum);
+                MyXML.ReadMouseConfigure(profilePathAll, ref KeyboardRelationList, ref KeyboardDatalist, ref deviceType, ref lightType);
                 MyXML.changetheUsingProfile(selectPf);
                 CanSend = false;
 
@@ -588,10 +588,10 @@ namespace JALLAVAN
                         int addr = 0;
                         int namelen = 0;
                         byte[] bNamedata = new byte[30];
-                        byte[] FileNameInfolist = new byte[64];
-                        FileNameInfolist[0] = 6;
-                        FileNameInfolist[1] = 2;
-                        FileNameInfolist[2] = (byte)Convert.ToInt32(KeyboardDatalist[MacroCount][0]);
+                        byte[] packet = new byte[64];
+                        packet[0] = 6;
+                        packet[1] = 2;
+                        packet[2] = (byte)Convert.ToInt32(KeyboardDatalist[MacroCount][0]);
                         ArrayList myMacroData = new ArrayList();
                         // The payload is element 1 followed by elements 3 onward. Elements 0 and 2
                         // go only into the header and the MacroNameStruct.
@@ -622,34 +622,34 @@ namespace JALLAVAN
                         // then 0. The zero-length chunk is the one that completes the macro.
                         if (offset + 58 > myMacroData.Count)
                         {
-                            FileNameInfolist[5] = (byte)(myMacroData.Count - offset);
+                            packet[5] = (byte)(myMacroData.Count - offset);
                         }
                         else
                         {
-                            FileNameInfolist[5] = 58;
+                            packet[5] = 58;
                         }
 
                         // Payload starts at byte 6, so 6 + 58 fills the 64-byte report exactly.
-                        for (Index = 0; Index < FileNameInfolist[5]; Index++)
+                        for (Index = 0; Index < packet[5]; Index++)
                         {
-                            FileNameInfolist[Index + 6] = (byte)Convert.ToInt16(myMacroData[Index + offset]);
+                            packet[Index + 6] = (byte)Convert.ToInt16(myMacroData[Index + offset]);
                         }
                         // The address is split high byte first into bytes 3 and 4. For example,
                         // 0x0123 gives 0x01, 0x23.
                         addr = DeviceInfo._findHidBll._myHid.DataAccess + offset;
-                        FileNameInfolist[3] = (byte)(addr >> 8);
-                        FileNameInfolist[4] = (byte)(addr);
+                        packet[3] = (byte)(addr >> 8);
+                        packet[4] = (byte)(addr);
                         // A chunk is written only when its address equals the one the device
                         // reports: DataAccess for the first chunk (offset 0), LastAccess after
                         // that.
                         if (addr == rec_addr)
                         {
-                            DeviceInfo._findHidBll._myHid.SendToDevice64(FileNameInfolist, false, 0);
+                            DeviceInfo._findHidBll._myHid.SendToDevice64(packet, false, 0);
                             Thread.Sleep(50);
                             // An empty chunk means the whole macro has been sent. It is recorded
                             // in MacroNameList and the next macro is requested, or the relation
                             // data follows if this was the last one.
-                            if (FileNameInfolist[5] == 0)
+                            if (packet[5] == 0)
                             {
                                 DeviceInfo._findHidBll._myHid.End = false;
                                 MacroNameStruct myName = new MacroNameStruct();
@@ -671,8 +671,8 @@ namespace JALLAVAN
                                     myinvokevoid += new EventHandler(delegate(object param0, EventArgs param1)
                                     {
                                         string header = DeviceInfo.liCurrentLan[116];
-                                        string centent = DeviceInfo.liCurrentLan[127];
-                                        Msgtitle msgBox = new Msgtitle(centent, header, false);
+                                        string content = DeviceInfo.liCurrentLan[127];
+                                        Msgtitle msgBox = new Msgtitle(content, header, false);
                                         msgBox.TopMost = true;
                                         msgBox.ShowDialog();
                                         IsApply = false;
@@ -700,7 +700,7 @@ namespace JALLAVAN
                             DeviceInfo._findHidBll._myHid.MouseEnd = false;
                         }
 
-                        offset += FileNameInfolist[5];
+                        offset += packet[5];
                     }
                     catch (Exception)
                     {
@@ -740,7 +740,7 @@ namespace JALLAVAN
                 {
                     Newdata[i + 5] = Convert.ToByte(_RelationData[addval + i]);
                 }
-                bool ans8 = DeviceInfo._findHidBll._myHid.SendToDevice64(Newdata, false, 0);
+                DeviceInfo._findHidBll._myHid.SendToDevice64(Newdata, false, 0);
                 Thread.Sleep(85);
                 addval += length;
                 if (length == 0)
@@ -785,21 +785,21 @@ namespace JALLAVAN
             string widname = "";
             for (int i = 0; i < namebyte.Length / 2; i++)
             {
-                string str66 = "";
-                string bit16 = namebyte[i * 2].ToString("x");
-                string bit8 = namebyte[i * 2 + 1].ToString("x");
-                if (bit8.Length == 1)
+                string charHex = "";
+                string highHex = namebyte[i * 2].ToString("x");
+                string lowHex = namebyte[i * 2 + 1].ToString("x");
+                if (lowHex.Length == 1)
                 {
-                    bit8 = "0" + bit8;
+                    lowHex = "0" + lowHex;
                 }
-                if (bit16.Length == 1)
+                if (highHex.Length == 1)
                 {
-                    bit16 = "0" + bit16;
+                    highHex = "0" + highHex;
                 }
-                str66 = bit16 + bit8;
-                if (str66 != "0000")
+                charHex = highHex + lowHex;
+                if (charHex != "0000")
                 {
-                    list.Add(str66);
+                    list.Add(charHex);
                 }
             }
             for (int i = 0; i < list.Count; i++)
@@ -846,9 +846,9 @@ namespace JALLAVAN
             {
                 for (int j = 0; j < _myArrayList.Count; j++)
                 {
-                    int ii = Convert.ToInt32(_myArrayList[i].Substring(7, _myArrayList[i].Length - 7));
-                    int jj = Convert.ToInt32(_myArrayList[j].Substring(7, _myArrayList[j].Length - 7));
-                    if (jj > ii)
+                    int numberI = Convert.ToInt32(_myArrayList[i].Substring(7, _myArrayList[i].Length - 7));
+                    int numberJ = Convert.ToInt32(_myArrayList[j].Substring(7, _myArrayList[j].Length - 7));
+                    if (numberJ > numberI)
                     {
                         string temp = _myArrayList[i].ToString();
                         _myArrayList[i] = _myArrayList[j];
