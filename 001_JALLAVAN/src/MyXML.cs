@@ -98,8 +98,8 @@ namespace JALLAVAN
                 XmlDocument XmlDoc = new XmlDocument();
                 XmlDoc.AppendChild(XmlDoc.CreateXmlDeclaration("1.0", "utf-8", "")); //加入XML<?xml version="1.0" encoding="utf-8" ?>聲明
                 XmlNode root = XmlDoc.CreateNode(XmlNodeType.Element, "MyDataBase", ""); //加入MyDataBase為root，如【<MyDataBase>.......</MyDataBase>】
-                XmlElement IndexColor = XmlDoc.CreateElement("KeyBoardIndex");// 加入KeyBoardIndex為root子成員，如【<KeyBoardIndex>......</KeyBoardIndex>】
-                root.AppendChild(IndexColor);
+                XmlElement keyBoardIndex = XmlDoc.CreateElement("KeyBoardIndex");// 加入KeyBoardIndex為root子成員，如【<KeyBoardIndex>......</KeyBoardIndex>】
+                root.AppendChild(keyBoardIndex);
                 XmlDoc.AppendChild(root);
                 XmlDoc.Save(XMLFilePath);//存檔
             }
@@ -107,18 +107,18 @@ namespace JALLAVAN
 
         public static void CreatHotkey()
         {
-            string LanFolderDir=string.Empty;
+            string filepath=string.Empty;
             if (!StIsHighSystemVersion())
             {
-                LanFolderDir = LanFolderDirKey;
+                filepath = LanFolderDirKey;
             }
             else
             {
-                LanFolderDir = UserLanFolderDirKey;
+                filepath = UserLanFolderDirKey;
             }
-            StIsPath(LanFolderDir);
+            StIsPath(filepath);
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
 
             XmlNode root = XmlDoc.SelectSingleNode("//KeyBoardIndex");
 
@@ -128,49 +128,49 @@ namespace JALLAVAN
             {
                 XmlElement Index = XmlDoc.CreateElement("Index");
                 root.AppendChild(Index); //加入root的子成員剛剛創立的節點
-                XmlDoc.Save(LanFolderDir);
+                XmlDoc.Save(filepath);
             }
         }
 
         public  static void WriteHotkey(int key)
         {
             
-            string LanFolderDir=string.Empty;
+            string filepath=string.Empty;
             if (!StIsHighSystemVersion())
             {
-                LanFolderDir = LanFolderDirKey;
+                filepath = LanFolderDirKey;
             }
             else
             {
-                LanFolderDir = UserLanFolderDirKey;
+                filepath = UserLanFolderDirKey;
             }
 
-            StIsPath(LanFolderDir);
+            StIsPath(filepath);
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
 
             XmlNode root = XmlDoc.SelectSingleNode("//KeyBoardIndex");
             // Index must already exist, which CreatHotkey ensures. Otherwise SelectSingleNode
             // returns null and this assignment throws.
             root.SelectSingleNode("//Index").InnerText = key.ToString();
-            XmlDoc.Save(LanFolderDir);
+            XmlDoc.Save(filepath);
         }
 
         public static int ReadKeyBoardIndex()
         {
             int key = 0;
-            string LanFolderDir=string.Empty;
+            string filepath=string.Empty;
             if (!StIsHighSystemVersion())
             {
-                LanFolderDir = LanFolderDirKey;
+                filepath = LanFolderDirKey;
             }
             else
             {
-                LanFolderDir = UserLanFolderDirKey;
+                filepath = UserLanFolderDirKey;
             }
-            StIsPath(LanFolderDir);
+            StIsPath(filepath);
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
             ArrayList LanList = new ArrayList();
             XmlNode root = XmlDoc.SelectSingleNode("//KeyBoardIndex");
 
@@ -191,8 +191,8 @@ namespace JALLAVAN
                 XmlDocument XmlDoc = new XmlDocument();
                 XmlDoc.AppendChild(XmlDoc.CreateXmlDeclaration("1.0", "utf-8", "")); //加入XML<?xml version="1.0" encoding="utf-8" ?>聲明
                 XmlNode root = XmlDoc.CreateNode(XmlNodeType.Element, "MyDataBase", ""); //加入MyDataBase為root，如【<MyDataBase>.......</MyDataBase>】
-                XmlElement IndexColor = XmlDoc.CreateElement("KeyBoardIndex");// 加入KeyBoardIndex為root子成員，如【<KeyBoardIndex>......</KeyBoardIndex>】
-                root.AppendChild(IndexColor);
+                XmlElement keyBoardIndex = XmlDoc.CreateElement("KeyBoardIndex");// 加入KeyBoardIndex為root子成員，如【<KeyBoardIndex>......</KeyBoardIndex>】
+                root.AppendChild(keyBoardIndex);
                 XmlDoc.AppendChild(root);
                 XmlDoc.Save(XMLFilePath);//存檔
             }
@@ -222,14 +222,13 @@ namespace JALLAVAN
         {
             XmlDocument XmlDoc = new XmlDocument();
             XmlDoc.Load(XMLFilePath);
-            ArrayList LanList = new ArrayList();
+            ArrayList indexList = new ArrayList();
             XmlNode root = XmlDoc.SelectSingleNode("//KeyBoardIndex");
             foreach (XmlNode node in root.ChildNodes) //把所有節點資訊放入ArrayList
             {
-                string srtCode = node.InnerText;
-                LanList.Add(srtCode);
+                indexList.Add(node.InnerText);
             }
-            return LanList;
+            return indexList;
         }
 
         /// <summary>
@@ -390,7 +389,7 @@ namespace JALLAVAN
             XmlDocument XmlDoc = new XmlDocument();
             XmlDoc.AppendChild(XmlDoc.CreateXmlDeclaration("1.0", "utf-8", "")); //加入XML<?xml version="1.0" encoding="utf-8" ?>聲明
             XmlNode root = XmlDoc.CreateNode(XmlNodeType.Element, "HookData", ""); //加入HookData為root，如【<HookData>.......</HookData>】
-            XmlElement RGBValue = XmlDoc.CreateElement("Datalist");
+            XmlElement dataElement = XmlDoc.CreateElement("Datalist");
             XmlElement Type = XmlDoc.CreateElement("DataType");
             Type.InnerText =type;
             string str = string.Empty;
@@ -400,10 +399,10 @@ namespace JALLAVAN
                 str += Datalist[i].ToString() + ",";
             }
 
-            RGBValue.InnerText = str;
+            dataElement.InnerText = str;
             string aa = str.TrimEnd(',');
             root.AppendChild(Type);
-            root.AppendChild(RGBValue);
+            root.AppendChild(dataElement);
             
             XmlDoc.AppendChild(root);
             XmlDoc.Save(path);
@@ -418,7 +417,7 @@ namespace JALLAVAN
         /// </summary>
         public static ArrayList ReadSingleHookData(string filepath,string type)
         {
-            ArrayList bb = new ArrayList();
+            ArrayList values = new ArrayList();
 
             XmlDocument XmlDoc = new XmlDocument();
             XmlDoc.Load(filepath);
@@ -429,13 +428,13 @@ namespace JALLAVAN
                 XmlNode record = XmlDoc.SelectSingleNode("//Datalist");
                 string strAction = record.InnerText;
 
-                string[] aa = strAction.Split(',');
+                string[] pieces = strAction.Split(',');
 
-                for (int j = 0; j < aa.Length; j++)
+                for (int j = 0; j < pieces.Length; j++)
                 {
-                    if (aa[j] != "")
+                    if (pieces[j] != "")
                     {
-                        bb.Add(aa[j]);
+                        values.Add(pieces[j]);
                     }
                 }
 
@@ -446,7 +445,7 @@ namespace JALLAVAN
                 
             }
 
-            return bb;
+            return values;
         }
         #region MacroFile
 
@@ -566,9 +565,7 @@ namespace JALLAVAN
 
                 if (nd.LocalName == "RelationData")
                 {
-                    string ste = nd.InnerText;
-
-                    string[] _strMouserelationList = ste.Split(',');
+                    string[] _strMouserelationList = nd.InnerText.Split(',');
                     for (int i = 0; i < _strMouserelationList.Length; i++)
                     {
                         _MouserelationList.Add(_strMouserelationList[i]);
@@ -770,20 +767,20 @@ namespace JALLAVAN
         /// </summary>
         public static void WriteAddress(int ID,string linkName,string address)
         {
-            string LanFolderDir=string.Empty;
+            string filepath=string.Empty;
 
             if (StIsHighSystemVersion())
             {
-                LanFolderDir = UserHTTPDir;
+                filepath = UserHTTPDir;
             }
             else
             {
-                LanFolderDir = HTTPDir;
+                filepath = HTTPDir;
             }
 
             
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
 
             XmlNode root = XmlDoc.SelectSingleNode("Http");
             XmlElement linkCode = XmlDoc.CreateElement("Link");
@@ -800,23 +797,23 @@ namespace JALLAVAN
             linkCode.AppendChild(linkAddress);
             root.AppendChild(linkCode);
 
-            XmlDoc.Save(LanFolderDir);
+            XmlDoc.Save(filepath);
         }
 
         public static void DeleAddress(int LinkID)
         {
-            string LanFolderDir = string.Empty;
+            string filepath = string.Empty;
 
             if (StIsHighSystemVersion())
             {
-                LanFolderDir = UserHTTPDir;
+                filepath = UserHTTPDir;
             }
             else
             {
-                LanFolderDir = HTTPDir;
+                filepath = HTTPDir;
             }
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
 
             XmlNode root = XmlDoc.SelectSingleNode("Http");
 
@@ -828,7 +825,7 @@ namespace JALLAVAN
                     // collection being enumerated. Only the first link with this ID is removed,
                     // and the file is saved only when one was found.
                     root.RemoveChild(node);
-                    XmlDoc.Save(LanFolderDir);
+                    XmlDoc.Save(filepath);
                     break;
                 }
             }
@@ -842,18 +839,18 @@ namespace JALLAVAN
         public static string ReadAdress(int LinkID)
         {
             string tempAdress = string.Empty;
-            string LanFolderDir=string.Empty;
+            string filepath=string.Empty;
 
             if (StIsHighSystemVersion())
             {
-                LanFolderDir = UserHTTPDir;
+                filepath = UserHTTPDir;
             }
             else
             {
-                LanFolderDir = HTTPDir;
+                filepath = HTTPDir;
             }
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
 
             XmlNode root = XmlDoc.SelectSingleNode("Http");
             foreach (XmlNode node in root)
@@ -864,7 +861,7 @@ namespace JALLAVAN
                 }
             }
 
-            XmlDoc.Save(LanFolderDir);
+            XmlDoc.Save(filepath);
             return tempAdress;
         }
         /// <summary>
@@ -877,20 +874,20 @@ namespace JALLAVAN
             byte[] _linkID = new byte[255];
             ArrayList intList = new ArrayList();
             string srtCode = string.Empty;
-            string LanFolderDir=string.Empty;
+            string filepath=string.Empty;
             if (StIsHighSystemVersion())
             {
-                LanFolderDir = UserHTTPDir;
+                filepath = UserHTTPDir;
                 
             }
             else
             {
-                LanFolderDir = HTTPDir;
+                filepath = HTTPDir;
             }
             
               
             XmlDocument XmlDoc = new XmlDocument();
-            XmlDoc.Load(LanFolderDir);
+            XmlDoc.Load(filepath);
             XmlNode root =XmlDoc.SelectSingleNode("Http");
 
             if (root == null)
@@ -1026,14 +1023,14 @@ namespace JALLAVAN
             // The file is read as UTF-16 (Encoding.Unicode) to match WrieProfile and DeleProfile.
             // Change all of them together, and note the file must already exist.
             StreamReader reader = new StreamReader(filepath+"\\ProfileNameList.ini", Encoding.Unicode);
-            List<string> lisProfileDeleName = new List<string>();
+            List<string> profileNames = new List<string>();
             string line;
             while ((line=reader.ReadLine())!=null)
             {
-                lisProfileDeleName.Add(line);
+                profileNames.Add(line);
             }
             reader.Close();
-            return lisProfileDeleName;
+            return profileNames;
         }
 
         /// <summary>
@@ -1244,8 +1241,7 @@ namespace JALLAVAN
                 {
                     foreach (XmlNode item in node)
                     {
-                        string str = item.InnerText;
-                        list.Add(str);
+                        list.Add(item.InnerText);
                     }
                 }
             }
