@@ -49,7 +49,7 @@ namespace JALLAVAN
         {
             MyXML myxml = new MyXML();
 
-            StringBuilder sFWDataDir = new StringBuilder(myxml.DataFilePath);
+            StringBuilder sDataDir = new StringBuilder(myxml.DataFilePath);
             if (myxml.IsHighSystemVersion())
             {
                 string sTemp = myxml.UserLanFolderDir;
@@ -61,7 +61,7 @@ namespace JALLAVAN
                 if (!System.IO.Directory.Exists(sUserPath))
                 {
                     System.IO.Directory.CreateDirectory(sUserPath);
-                    myxml.CopyFolder(sFWDataDir.ToString(), sUserPath);
+                    myxml.CopyFolder(sDataDir.ToString(), sUserPath);
                 }
                 else
                 {
