@@ -299,13 +299,12 @@ namespace JALLAVAN.Mouse
 
         public void CountStr(byte[] data, bool ok)
         {
-            string prefix = string.Empty;
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             foreach (byte value in data)
             {
                 builder.Append(value + " ");
             }
-            System.Diagnostics.Debug.WriteLine(prefix + builder.ToString() + " " + ok);
+            System.Diagnostics.Debug.WriteLine(builder.ToString() + " " + ok);
         }
 
         public void setlan()
@@ -2472,9 +2471,7 @@ namespace JALLAVAN.Mouse
         /// </summary>
         public string ValueToKey(int KeyValue)
         {
-            string keyName = string.Empty;
-            keyName = ((System.Windows.Forms.Keys)KeyValue).ToString();
-            return keyName;
+            return ((System.Windows.Forms.Keys)KeyValue).ToString();
         }
 
         /// <summary>
