@@ -13,8 +13,8 @@ namespace JALLAVAN.Mouse
         public Common.LabelEx LastDown;
         public System.DateTime _DateTimeNow;
         public Common.ImageButton _Rebtn;
-        private System.Windows.Forms.Label mylab;
-        private Common.LabelSave deleteLable;
+        private System.Windows.Forms.Label newLabel;
+        private Common.LabelSave selectedLabel;
         private int lastX;
         private int lastY;
         public System.Drawing.Point P;
@@ -95,7 +95,7 @@ namespace JALLAVAN.Mouse
         private bool isDown = false;
         private int count = 90;
         private int scrollnum = 1;
-        private bool IsListboxEnpty = true;
+        private bool recordDelay = true;
         public bool MacroMouse = false;
         public bool IsInsertMacro = false;
         private bool isSendTag = false;
@@ -221,7 +221,7 @@ namespace JALLAVAN.Mouse
         }
 
         /// <summary>
-        /// Creates one label per stored name. mylab is set before Controls.Add for
+        /// Creates one label per stored name. newLabel is set before Controls.Add for
         /// panelData_ControlAdded.
         /// </summary>
         public void LoadMacroName()
@@ -241,7 +241,7 @@ namespace JALLAVAN.Mouse
                 label.MouseDown += new System.Windows.Forms.MouseEventHandler(Delete_MouseDown);
                 label.DoubleClick += new System.EventHandler(listMacroName_DoubleClick);
                 label.Image = JALLAVAN.Properties.Resources.宏清单_底框;
-                mylab = label;
+                newLabel = label;
                 panelData.Controls.Add(label);
             }
         }
@@ -415,11 +415,11 @@ namespace JALLAVAN.Mouse
                 _findHidBll._myMouseHook.OnMouseActivity -= new System.Windows.Forms.MouseEventHandler(mh_MouseClickEvent);
                 _findHidBll._myMouseHook.OnMouseActivity += new System.Windows.Forms.MouseEventHandler(mh_MouseClickEvent);
                 _findHidBll.InMouseHook(this.Handle);
-                // With existing steps, setting IsListboxEnpty to false makes the first new key
+                // With existing steps, setting recordDelay to false makes the first new key
                 // skip the idle-time delay.
                 if (listBoxMacroData.Items.Count > 1)
                 {
-                    IsListboxEnpty = false;
+                    recordDelay = false;
                 }
                 // Controls that could change the list or the selected macro stay disabled until
                 // Stop, Clear or the 119-step limit.
@@ -669,16 +669,16 @@ namespace JALLAVAN.Mouse
         /// </summary>
         private void NewButton_Down()
         {
-            // IsListboxEnpty is false when recording resumes on a list that already has steps. The
+            // recordDelay is false when recording resumes on a list that already has steps. The
             // first key then only restarts the timer, so the idle time before it is not recorded
             // as a delay. After that it is true again for the following keys.
-            if (IsListboxEnpty)
+            if (recordDelay)
             {
                 MacroTime();
             }
             else
             {
-                IsListboxEnpty = true;
+                recordDelay = true;
                 lastTime = System.DateTime.Now.Ticks;
             }
             Common.ListBoxItem item;
@@ -1111,7 +1111,7 @@ namespace JALLAVAN.Mouse
         {
             MarcoFullAndStop();
             Common.ListBoxItem item;
-            if (num > 0 && qqCk1.Checked && IsListboxEnpty)
+            if (num > 0 && qqCk1.Checked && recordDelay)
             {
                 // Ticks are 100 ns, so dividing by 10000 gives ms: 15,000,000 ticks is 1500 ms.
                 // The cap of 60000 ms keeps the value within the two bytes a delay is packed into.
@@ -1148,7 +1148,7 @@ namespace JALLAVAN.Mouse
                 listBoxMacroData.SelectedItem = item;
                 listBoxMacroData.Invalidate();
             }
-            if (num > 0 && !qqCk1.Checked && IsListboxEnpty)
+            if (num > 0 && !qqCk1.Checked && recordDelay)
             {
                 // Combo items read "10ms" to "1000ms". Stripping "ms" leaves the number, so
                 // "250ms" gives 250.
@@ -1186,7 +1186,7 @@ namespace JALLAVAN.Mouse
             // The timer restarts on every call, so each delay covers only the gap since the last
             // step.
             lastTime = System.DateTime.Now.Ticks;
-            IsListboxEnpty = true;
+            recordDelay = true;
         }
 
         /// <summary>
@@ -1382,9 +1382,9 @@ namespace JALLAVAN.Mouse
             // created, and a message is shown instead.
             if (isMacroAdd && panelData.Controls.Count >= 13)
             {
-                caption = DeviceInfo.liCurrentLan[128];
-                string message = DeviceInfo.liCurrentLan[116];
-                Msgtitle msg = new Msgtitle(caption, message);
+                caption = DeviceInfo.liCurrentLan[116];
+                string message = DeviceInfo.liCurrentLan[128];
+                Msgtitle msg = new Msgtitle(message, caption);
                 msg.ShowDialog();
             }
             else if (listBoxMacroData.Items.Count > 1)
@@ -1399,22 +1399,22 @@ namespace JALLAVAN.Mouse
                     PackControlData();
                     GetMacroPower(1);
                 }
-                if (!isMacroAdd && hasItems && deleteLable != null)
+                if (!isMacroAdd && hasItems && selectedLabel != null)
                 {
                     caption = DeviceInfo.liCurrentLan[106];
-                    string text = DeviceInfo.liCurrentLan[107] + "'" + deleteLable.title + "' ";
-                    Msgtitle msg = new Msgtitle(text, caption);
+                    string message = DeviceInfo.liCurrentLan[107] + "'" + selectedLabel.title + "' ";
+                    Msgtitle msg = new Msgtitle(message, caption);
                     if (msg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         data.Clear();
                         isSendTag = true;
-                        deleteLable.PowerType = PowerType;
-                        deleteLable.Invalidate();
-                        MacroID = System.Convert.ToInt16(deleteLable.Tag);
+                        selectedLabel.PowerType = PowerType;
+                        selectedLabel.Invalidate();
+                        MacroID = System.Convert.ToInt16(selectedLabel.Tag);
                         toSendUpdate(2);
                         System.Threading.Thread.Sleep(200);
                         System.Collections.ArrayList macroBytes = new System.Collections.ArrayList();
-                        MacroName = DeviceInfo._findHidBll.Changecode(deleteLable.title);
+                        MacroName = DeviceInfo._findHidBll.Changecode(selectedLabel.title);
                         for (int i = 0; i < MacroName.Length; i++)
                         {
                             macroBytes.Add(MacroName[i]);
@@ -1435,9 +1435,9 @@ namespace JALLAVAN.Mouse
         /// </summary>
         public void DeviceInDataShow()
         {
-            if (deleteLable != null)
+            if (selectedLabel != null)
             {
-                byte macroId = System.Convert.ToByte(deleteLable.Tag);
+                byte macroId = System.Convert.ToByte(selectedLabel.Tag);
                 byte[] packet = new byte[64];
                 packet[0] = 6;
                 packet[1] = 7;
@@ -1728,22 +1728,22 @@ namespace JALLAVAN.Mouse
         /// 65), 30..38 add 19 (30 gives 49), and 58..69 add 54 (58 gives 112). All other codes go
         /// through the switch, and an unmatched code returns 0.
         /// </summary>
-        public int Dekey(int tem)
+        public int Dekey(int code)
         {
             byte key = 0;
-            if (tem <= 29 && tem >= 4)
+            if (code <= 29 && code >= 4)
             {
-                return System.Convert.ToByte(tem + 61);
+                return System.Convert.ToByte(code + 61);
             }
-            if (tem <= 38 && tem >= 30)
+            if (code <= 38 && code >= 30)
             {
-                return System.Convert.ToByte(tem + 19);
+                return System.Convert.ToByte(code + 19);
             }
-            if (tem <= 69 && tem >= 58)
+            if (code <= 69 && code >= 58)
             {
-                return System.Convert.ToByte(tem + 54);
+                return System.Convert.ToByte(code + 54);
             }
-            switch (tem)
+            switch (code)
             {
                 case 83:
                     key = 144;
@@ -1929,21 +1929,21 @@ namespace JALLAVAN.Mouse
         /// </summary>
         private void btnDelete_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (deleteLable != null && deleteLable.Name != "AddMacroName")
+            if (selectedLabel != null && selectedLabel.Name != "AddMacroName")
             {
-                string text = DeviceInfo.liCurrentLan[105] + "\"" + deleteLable.title + "\"";
+                string message = DeviceInfo.liCurrentLan[105] + "\"" + selectedLabel.title + "\"";
                 string caption = DeviceInfo.liCurrentLan[163];
-                Msgtitle msg = new Msgtitle(text, caption);
+                Msgtitle msg = new Msgtitle(message, caption);
                 msg.ShowDialog();
                 if (msg.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
-                    byte macroId = System.Convert.ToByte(deleteLable.Tag);
+                    byte macroId = System.Convert.ToByte(selectedLabel.Tag);
                     if (DeleteMacro(macroId))
                     {
                         MyXML.DelMacroinXml(DeviceInfo.ProfilePath + "\\" + DeviceInfo.UsingProFlie, macroId);
                         Common.MacroNameList.myMacroName.Remove(Common.MacroNameList.myMacroName.Find(x => x.MacroID == macroId));
-                        panelData.Controls.Remove(deleteLable);
-                        deleteLable = null;
+                        panelData.Controls.Remove(selectedLabel);
+                        selectedLabel = null;
                         DrawRed_Event(macroId);
                     }
                 }
@@ -2016,9 +2016,9 @@ namespace JALLAVAN.Mouse
                     macro.PowerType = PowerType;
                     macro.Size = CmdSize;
                     Common.MacroNameList.myMacroName.Add(macro);
-                    // mylab must be set before Controls.Add, because panelData_ControlAdded
-                    // positions only mylab.
-                    mylab = label;
+                    // newLabel must be set before Controls.Add, because panelData_ControlAdded
+                    // positions only newLabel.
+                    newLabel = label;
                     panelData.Controls.Add(label);
                     MacroName = DeviceInfo._findHidBll.Changecode(box.TxtValue);
                     // PowerType goes in at index 0 and the name bytes at 1..n, so the name sits
@@ -2049,9 +2049,9 @@ namespace JALLAVAN.Mouse
             }
             else
             {
-                MacroName = DeviceInfo._findHidBll.Changecode(deleteLable.title);
-                deleteLable.DataLen = CmdSize.ToString();
-                deleteLable.Invalidate();
+                MacroName = DeviceInfo._findHidBll.Changecode(selectedLabel.title);
+                selectedLabel.DataLen = CmdSize.ToString();
+                selectedLabel.Invalidate();
                 data.Insert(0, PowerType);
                 for (int i = 0; i < MacroName.Length; i++)
                 {
@@ -2238,44 +2238,44 @@ namespace JALLAVAN.Mouse
 
         /// <summary>
         /// Switches to new-macro mode. The previous selection is reset and AddMacroName becomes
-        /// deleteLable.
+        /// selectedLabel.
         /// </summary>
         private void btnAddMacroName_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (deleteLable != null)
+            if (selectedLabel != null)
             {
-                deleteLable.BackColor = System.Drawing.Color.Transparent;
-                if (deleteLable.Name == "AddMacroName")
+                selectedLabel.BackColor = System.Drawing.Color.Transparent;
+                if (selectedLabel.Name == "AddMacroName")
                 {
-                    deleteLable.isDouble = true;
-                    deleteLable.Invalidate();
+                    selectedLabel.isDouble = true;
+                    selectedLabel.Invalidate();
                 }
                 else
                 {
-                    deleteLable.isChick = false;
-                    deleteLable.isDouble = false;
-                    deleteLable.Invalidate();
+                    selectedLabel.isChick = false;
+                    selectedLabel.isDouble = false;
+                    selectedLabel.Invalidate();
                 }
             }
             isMacroAdd = true;
             AddMacroName.isDouble = true;
             AddMacroName.Invalidate();
             AddMacroName.BackColor = System.Drawing.Color.Gray;
-            deleteLable = AddMacroName;
+            selectedLabel = AddMacroName;
         }
 
         /// <summary>
-        /// Places mylab at 25 px times its index. Index 0 is AddMacroName, so the third control
-        /// lands at 50. Only mylab moves, so it must be set before the Add.
+        /// Places newLabel at 25 px times its index. Index 0 is AddMacroName, so the third control
+        /// lands at 50. Only newLabel moves, so it must be set before the Add.
         /// </summary>
         private void panelData_ControlAdded(object sender, System.Windows.Forms.ControlEventArgs e)
         {
             int top = 0;
             for (int i = 0; i < panelData.Controls.Count; i++)
             {
-                if (panelData.Controls[i] == mylab)
+                if (panelData.Controls[i] == newLabel)
                 {
-                    mylab.Location = new System.Drawing.Point(0, top);
+                    newLabel.Location = new System.Drawing.Point(0, top);
                 }
                 top += 25;
             }
@@ -2307,28 +2307,28 @@ namespace JALLAVAN.Mouse
         /// </summary>
         private void Delete_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            if (deleteLable != null)
+            if (selectedLabel != null)
             {
-                deleteLable.BackColor = System.Drawing.Color.Transparent;
+                selectedLabel.BackColor = System.Drawing.Color.Transparent;
             }
             Common.LabelSave label = sender as Common.LabelSave;
             isMacroAdd = false;
-            if (deleteLable != null)
+            if (selectedLabel != null)
             {
-                if (deleteLable.Name == "AddMacroName")
+                if (selectedLabel.Name == "AddMacroName")
                 {
-                    deleteLable.isDouble = false;
+                    selectedLabel.isDouble = false;
                 }
-                if (label == deleteLable)
+                if (label == selectedLabel)
                 {
                     label.isChick = true;
                 }
                 else
                 {
-                    deleteLable.isChick = false;
+                    selectedLabel.isChick = false;
                     label.isChick = true;
                 }
-                deleteLable.Invalidate();
+                selectedLabel.Invalidate();
                 label.Invalidate();
             }
             else
@@ -2336,7 +2336,7 @@ namespace JALLAVAN.Mouse
                 label.isChick = true;
                 label.Invalidate();
             }
-            deleteLable = label;
+            selectedLabel = label;
             label.BackColor = System.Drawing.Color.Gray;
             if (!isMacroAdd)
             {
@@ -2599,7 +2599,7 @@ namespace JALLAVAN.Mouse
             if (listBoxMacroData.Items.Count > 1)
             {
                 imageMouse.Enabled = true;
-                IsListboxEnpty = false;
+                recordDelay = false;
                 isMacro = false;
                 isDown = true;
                 IsInsertMacro = true;
@@ -2610,7 +2610,7 @@ namespace JALLAVAN.Mouse
                 _findHidBll.InMouseHook(this.Handle);
                 if (listBoxMacroData.Items.Count > 1)
                 {
-                    IsListboxEnpty = false;
+                    recordDelay = false;
                 }
                 qqCk1.Enabled = false;
                 btnCmdIn.Enabled = false;
