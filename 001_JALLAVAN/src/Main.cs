@@ -39,7 +39,7 @@ namespace JALLAVAN
         public KeyBoardMain105 _myKeyboard105 = new KeyBoardMain105();
         public JALLAVAN.主界面.NotDevice _notDevice;
         private NotDeciveTips nodecive;
-        private int SH;
+        private int screenWidth;
         private UpDateFrom UPdataFrom;
         public bool MouseUsbCon = false;
         public bool MouseRFCon = false;
@@ -59,10 +59,10 @@ namespace JALLAVAN
             this.Width = 1001;
             this.Height = 661;
             InitializeComponent();
-            SH = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
+            screenWidth = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width;
             // 1587 equals the form width 1001 plus 2 × 293. On narrower screens Left becomes 293,
             // the same offset Main_LocationChanged subtracts, so side forms land at X = 0.
-            if (SH > 1587)
+            if (screenWidth > 1587)
             {
                 //不用设置
             }
@@ -217,14 +217,14 @@ namespace JALLAVAN
                             FileIO.GetCursorPos(ref p);
                             IntPtr handle = FileIO.WindowFromPoint(p);
                             IntPtr handleLast = handle;
-                            ulong Class = FileIO.GetWindowLong(handle, GWL_STYLE);
+                            ulong style = FileIO.GetWindowLong(handle, GWL_STYLE);
                             // Keeps only the low 32 bits so the style can equal the 32-bit
                             // constants above. The match is on the whole style value, not on
                             // single flags.
-                            Class &= CutHigh;
+                            style &= CutHigh;
                             // A match here does not end the handler, so the walk below still runs
                             // and the same click can also post scroll messages.
-                            if (Class == IExplorer)
+                            if (style == IExplorer)
                             {
                                 // VK 37 is Left. The key-up lParam is the key-down one plus the
                                 // top two bits (0xC14D0001 - 0x014D0001 = 0xC0000000), which Win32
@@ -247,15 +247,15 @@ namespace JALLAVAN
                                 IntPtr handle_sub = FileIO.GetWindow(handle, 5);
                                 while (handle_sub != IntPtr.Zero)
                                 {
-                                    Class = FileIO.GetWindowLong(handle_sub, GWL_STYLE);
-                                    Class &= CutHigh;
-                                    if (Class == IExplorer)
+                                    style = FileIO.GetWindowLong(handle_sub, GWL_STYLE);
+                                    style &= CutHigh;
+                                    if (style == IExplorer)
                                     {
                                         FileIO.SendMessage(handle, WM_KEYDOWN, 37, 0x14D0001); //37 Left
                                         FileIO.SendMessage(handle, WM_KEYUP, 37, 0xC14D0001);
                                     }
-                                    Class &= CutHigh;
-                                    if (Class == HSCROLLBAR)
+                                    style &= CutHigh;
+                                    if (style == HSCROLLBAR)
                                     {
                                         // WM_HSCROLL goes to the parent with the scroll bar handle
                                         // in lParam, the way a scroll bar control reports it.
@@ -264,8 +264,8 @@ namespace JALLAVAN
                                         FileIO.PostMessage(handle, WM_HSCROLL, SB_LEFT, (int)handle_sub);
                                         FileIO.PostMessage(handle, WM_HSCROLL, SB_ENDSCROLL, (int)handle_sub);
                                     }
-                                    Class &= CutHigh;
-                                    if (Class == EXCEL07)
+                                    style &= CutHigh;
+                                    if (style == EXCEL07)
                                     {
                                         // Only the first EXCEL07 child is acted on. After it
                                         // scrolls, the first later sibling with the same style is
@@ -278,9 +278,9 @@ namespace JALLAVAN
                                             while (handle_sub_sub != IntPtr.Zero)
                                             {
                                                 handle_sub_sub = FileIO.GetWindow(handle_sub_sub, 2);
-                                                ulong C = FileIO.GetWindowLong(handle_sub_sub, GWL_STYLE);
-                                                C &= CutHigh;
-                                                if (C == EXCEL07)
+                                                ulong siblingStyle = FileIO.GetWindowLong(handle_sub_sub, GWL_STYLE);
+                                                siblingStyle &= CutHigh;
+                                                if (siblingStyle == EXCEL07)
                                                 {
 
                                                     FileIO.PostMessage(handle, WM_HSCROLL, SB_LEFT, (int)handle_sub_sub);
@@ -312,9 +312,9 @@ namespace JALLAVAN
                                     // unless its style is MDCLIENT.
                                     if (isFind)
                                     {
-                                        Class = FileIO.GetWindowLong(handleLast, GWL_STYLE);
-                                        Class &= CutHigh;
-                                        if (Class != MDCLIENT)
+                                        style = FileIO.GetWindowLong(handleLast, GWL_STYLE);
+                                        style &= CutHigh;
+                                        if (style != MDCLIENT)
                                         {
                                             FileIO.PostMessage(handleLast, WM_HSCROLL, SB_LEFT, (int)handleLast);
                                             FileIO.PostMessage(handleLast, WM_HSCROLL, SB_ENDSCROLL, (int)handleLast);
@@ -330,9 +330,9 @@ namespace JALLAVAN
                             FileIO.GetCursorPos(ref p);
                             handle = FileIO.WindowFromPoint(p);
                             handleLast = handle;
-                            Class = FileIO.GetWindowLong(handle, GWL_STYLE);
-                            Class &= CutHigh;
-                            if (Class == IExplorer)
+                            style = FileIO.GetWindowLong(handle, GWL_STYLE);
+                            style &= CutHigh;
+                            if (style == IExplorer)
                             {
                                 FileIO.SendMessage(handle, WM_KEYDOWN, 39, 0x14D0001);
                                 FileIO.SendMessage(handle, WM_KEYUP, 39, 0xC14D0001);
@@ -346,21 +346,21 @@ namespace JALLAVAN
                                 IntPtr handle_sub = FileIO.GetWindow(handle, 5);
                                 while (handle_sub != IntPtr.Zero)
                                 {
-                                    Class = FileIO.GetWindowLong(handle_sub, GWL_STYLE);
-                                    Class &= CutHigh;
-                                    if (Class == IExplorer)
+                                    style = FileIO.GetWindowLong(handle_sub, GWL_STYLE);
+                                    style &= CutHigh;
+                                    if (style == IExplorer)
                                     {
                                         FileIO.SendMessage(handle, WM_KEYDOWN, 39, 0x14D0001);
                                         FileIO.SendMessage(handle, WM_KEYUP, 39, 0xC14D0001);
                                     }
-                                    Class &= CutHigh;
-                                    if (Class == HSCROLLBAR)
+                                    style &= CutHigh;
+                                    if (style == HSCROLLBAR)
                                     {
                                         FileIO.PostMessage(handle, WM_HSCROLL, SB_RIGHT, (int)handle_sub);
                                         FileIO.PostMessage(handle, WM_HSCROLL, SB_ENDSCROLL, (int)handle_sub);
                                     }
-                                    Class &= CutHigh;
-                                    if (Class == EXCEL07)
+                                    style &= CutHigh;
+                                    if (style == EXCEL07)
                                     {
                                         if (isFind)
                                         {
@@ -370,9 +370,9 @@ namespace JALLAVAN
                                             while (handle_sub_sub != IntPtr.Zero)
                                             {
                                                 handle_sub_sub = FileIO.GetWindow(handle_sub_sub, 2);
-                                                ulong C = FileIO.GetWindowLong(handle_sub_sub, GWL_STYLE);
-                                                C &= CutHigh;
-                                                if (C == EXCEL07)
+                                                ulong siblingStyle = FileIO.GetWindowLong(handle_sub_sub, GWL_STYLE);
+                                                siblingStyle &= CutHigh;
+                                                if (siblingStyle == EXCEL07)
                                                 {
 
                                                     FileIO.PostMessage(handle, WM_HSCROLL, SB_RIGHT, (int)handle_sub_sub);
@@ -398,9 +398,9 @@ namespace JALLAVAN
                                 {
                                     if (isFind)
                                     {
-                                        Class = FileIO.GetWindowLong(handleLast, GWL_STYLE);
-                                        Class &= CutHigh;
-                                        if (Class != MDCLIENT)
+                                        style = FileIO.GetWindowLong(handleLast, GWL_STYLE);
+                                        style &= CutHigh;
+                                        if (style != MDCLIENT)
                                         {
                                             FileIO.PostMessage(handleLast, WM_HSCROLL, SB_RIGHT, (int)handleLast);
                                             FileIO.PostMessage(handleLast, WM_HSCROLL, SB_ENDSCROLL, (int)handleLast);
@@ -563,16 +563,14 @@ namespace JALLAVAN
             {
                 // LParam is the index given to MyXML.ReadAdress. The returned string is started
                 // directly.
-                string M2 = MyXML.ReadAdress((int)m.LParam);
-                Process.Start(M2);
+                Process.Start(MyXML.ReadAdress((int)m.LParam));
             }
             if ((long)m.WParam == 3192)
             {
                 // The program list is read from the profile in use (ProfilePath\UsingProFlie),
                 // with LParam as the entry index. RunProgram starts nothing for a null or empty
                 // result.
-                string M2 = MyXML.LoadTheProgram(DeviceInfo.ProfilePath + @"\" + DeviceInfo.UsingProFlie, (int)m.LParam);
-                RunProgram(M2);
+                RunProgram(MyXML.LoadTheProgram(DeviceInfo.ProfilePath + @"\" + DeviceInfo.UsingProFlie, (int)m.LParam));
             }
 
             if ((long)m.WParam == 2007)
@@ -653,9 +651,9 @@ namespace JALLAVAN
                     }
                     else if (DeviceInfo._findHidBll._myHid.IsKeyboardinUpdateMode)
                     {
-                        UpDateFrom N1 = new UpDateFrom();
-                        N1.ShowDialog();
-                        N1.Dispose();
+                        UpDateFrom updateForm = new UpDateFrom();
+                        updateForm.ShowDialog();
+                        updateForm.Dispose();
                     }
                     else
                     {
@@ -821,8 +819,8 @@ namespace JALLAVAN
                 {
                     // Unlike the other paths, this creates a new tip on every click and shows it
                     // modeless.
-                    NotDeciveTips NotD = new NotDeciveTips();
-                    NotD.Show();
+                    NotDeciveTips noDeviceTip = new NotDeciveTips();
+                    noDeviceTip.Show();
                 }
             }
         }
@@ -834,23 +832,23 @@ namespace JALLAVAN
         private void InitControl()
         {
             tabControlEx1.TabPages.Clear();
-            TabPage N1 = new TabPage();
-            TabPage N2 = new TabPage();
-            TabPage N3 = new TabPage();
+            TabPage keyboardPage = new TabPage();
+            TabPage keyboard105Page = new TabPage();
+            TabPage noDevicePage = new TabPage();
             _myKeyboard.Dock = DockStyle.Fill;
-            N1.Controls.Add(_myKeyboard);
+            keyboardPage.Controls.Add(_myKeyboard);
 
             _myKeyboard105.Dock = DockStyle.Fill;
-            N2.Controls.Add(_myKeyboard105);
+            keyboard105Page.Controls.Add(_myKeyboard105);
             _notDevice = new NotDevice();
             _notDevice.Dock = DockStyle.Fill;
-            N3.Controls.Add(_notDevice);
+            noDevicePage.Controls.Add(_notDevice);
             _notDevice._handle = this.Handle;
             _myKeyboard105._handle = this.Handle;
             _myKeyboard._handle = this.Handle;
-            // Page order fixes the indexes SelectShowFrom uses: N1 = 0, N2 = 1, N3 = 2. The pages
-            // must be added before SelectShowFrom below.
-            this.tabControlEx1.TabPages.AddRange(new System.Windows.Forms.TabPage[] {N1,N2,N3 });
+            // Page order fixes the indexes SelectShowFrom uses: keyboardPage = 0, keyboard105Page = 1,
+            // noDevicePage = 2. The pages must be added before SelectShowFrom below.
+            this.tabControlEx1.TabPages.AddRange(new System.Windows.Forms.TabPage[] {keyboardPage,keyboard105Page,noDevicePage });
             //将设备信息赋值出去
             SelectShowFrom();
         }
