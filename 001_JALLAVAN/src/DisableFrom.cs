@@ -124,7 +124,7 @@ namespace JALLAVAN
             byte[] szl = new byte[64];
             szl[0] = 6;
             szl[1] = 13;
-            szl[2] = (byte)0;
+            szl[2] = 0;
 
             if(RadioBtnON.Checked==true)
             {

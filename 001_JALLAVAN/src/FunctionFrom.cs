@@ -236,9 +236,7 @@ namespace JALLAVAN
             // BtnSend_Click returns early.
             if (MacroNameList.myMacroName.Count == 0)
             {
-                object[] result = new string[0];
-                _myMacroName = result;
-                return result;
+                return new string[0];
             }
             else
             {
@@ -896,8 +894,6 @@ namespace JALLAVAN
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string filePath = string.Empty;
-                    string fileName = string.Empty;
                     string exePath = string.Empty;
                     string localPath = string.Empty;
                     localPath = openFileDialog.FileName;

@@ -452,9 +452,9 @@ namespace JALLAVAN
             {
                 LastLightMode.BackColor = System.Drawing.Color.Transparent;
             }
-            ImageButton NoSelectBtn = sender as ImageButton;
-            NoSelectBtn.BackColor = System.Drawing.Color.Red;
-            MyLightType = NoSelectBtn.value;
+            ImageButton selectedBtn = sender as ImageButton;
+            selectedBtn.BackColor = System.Drawing.Color.Red;
+            MyLightType = selectedBtn.value;
             if (MyLightType == 1 || MyLightType == 3)
             {
                 groupBoxspeed.Enabled = false;
@@ -480,7 +480,7 @@ namespace JALLAVAN
                 groupBoxspeed.Enabled = true;
                 groupBoxlightlv.Enabled = true;
             }
-            LastLightMode = NoSelectBtn;
+            LastLightMode = selectedBtn;
             // The tips must be refreshed before the preview is sent, so BtnSetColor is already
             // disabled for mode 0 when the device switches off.
             ShowLightTypeTips(MyLightType);
