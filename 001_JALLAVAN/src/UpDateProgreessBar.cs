@@ -63,8 +63,8 @@ namespace JALLAVAN
             // Must run before SetDevice, which may set Value to Maximum. With 0x1e0 the bar fills
             // after 480 ticks, about 48 s at the Timer's default 100 ms interval.
             this.StartTime(0x1e0);
-            this._cyDevices = new USBDeviceList(1, new App_PnP_Callback(this.PnPCyUSBEventHandler));
-            this._hidDevices = new USBDeviceList(4, new App_PnP_Callback(this.PnPHIDEventHandler));
+            this._cyDevices = new USBDeviceList(CyConst.DEVICES_CYUSB, new App_PnP_Callback(this.PnPCyUSBEventHandler));
+            this._hidDevices = new USBDeviceList(CyConst.DEVICES_HID, new App_PnP_Callback(this.PnPHIDEventHandler));
             // Bootloader is chosen here and must exist before the worker thread calls it.
             this.SetDevice();
             this.data.fileName = _filename;
@@ -120,9 +120,9 @@ namespace JALLAVAN
             {
                 this.timer.Stop();
                 string title = DeviceInfo.liCurrentLan[0x74];
-                string str2 = DeviceInfo.liCurrentLan[0x92];
+                string message = DeviceInfo.liCurrentLan[0x92];
                 // ShowDialog blocks, so the exit calls below run only after the message is closed.
-                new Msgtitle(str2, title, false) { TopMost = true }.ShowDialog();
+                new Msgtitle(message, title, false) { TopMost = true }.ShowDialog();
                 Application.ExitThread();
                 Application.Exit();
                 Environment.Exit(0);
@@ -139,9 +139,9 @@ namespace JALLAVAN
 
         private void UpdateFirmware(object data)
         {
-            UpdateThreadData data2 = (UpdateThreadData)data;
-            string fileName = data2.fileName;
-            string path = data2.Path;
+            UpdateThreadData threadData = (UpdateThreadData)data;
+            string fileName = threadData.fileName;
+            string path = threadData.Path;
             // Without a bootloader device there is nothing to flash: SetDevice has already moved
             // the bar to its end.
             if (this.Bootloader == null)
