@@ -120,19 +120,19 @@ namespace JALLAVAN
             OpenFileDialog _FOpenDlg = new OpenFileDialog();//查找更新文件名
             _FOpenDlg.Title = DeviceInfo.liCurrentLan[9];
             _FOpenDlg.Filter = "(*.dld)|*.dld";
-            string filename;
+            string startFolder;
             // The start folder depends on the device type: Wired opens GK1050FW and every other
             // type opens GK1100FW.
             if (DeviceInfo._findHidBll._myHid._deviceType == HIDCommonClass.DeviceType.Wired)
             {
-                filename = Application.StartupPath.ToString() + "\\GK1050FW";
+                startFolder = Application.StartupPath.ToString() + "\\GK1050FW";
             }
             else
             {
-                filename = Application.StartupPath.ToString() + "\\GK1100FW";
+                startFolder = Application.StartupPath.ToString() + "\\GK1100FW";
             }
 
-            _FOpenDlg.InitialDirectory = filename;
+            _FOpenDlg.InitialDirectory = startFolder;
             if (_FOpenDlg.ShowDialog() == DialogResult.OK)
             {
                 BtnUPdate.Enabled = false;
