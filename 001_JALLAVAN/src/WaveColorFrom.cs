@@ -76,32 +76,27 @@ namespace JALLAVAN
 			int rangeEnd = 0;
 			if (ColorValue == 0)
 			{
-				result = 0;
-				return result;
+				return 0;
 			}
 			if (ColorValue == 15)
 			{
 				// Level 15 takes 239..255.
 				if (FileValue > 238 && FileValue <= 255)
 				{
-					result = FileValue;
-					return result;
+					return FileValue;
 				}
-				result = ColorValue * 17;
-				return result;
+				return ColorValue * 17;
 			}
 			else
 			{
-				bool hasColor = ColorValue != 0;
-				if (hasColor)
+				if (ColorValue != 0)
 				{
 					// Band for level n is (n-1)*17+1 to n*17. For level 3 that is 35..51, so a
 					// saved 40 stays 40 and a saved 100 becomes 51.
 					rangeStart = (ColorValue - 1) * 17 + 1;
 					rangeEnd = ColorValue * 17;
 				}
-				bool inRange = FileValue >= rangeStart && FileValue <= rangeEnd;
-				if (inRange)
+				if (FileValue >= rangeStart && FileValue <= rangeEnd)
 				{
 					result = FileValue;
 				}
@@ -127,8 +122,7 @@ namespace JALLAVAN
 			this.imageButton2.Font = new Font(DeviceInfo._fontname, 8.5f, FontStyle.Bold, GraphicsUnit.Point, 134);
 			this.btnOK.Font = new Font(DeviceInfo._fontname, 9f, FontStyle.Bold);
 			this.btnCancel.Font = new Font(DeviceInfo._fontname, 9f, FontStyle.Bold);
-			bool isGerman = MyXML.Mylanguage == "German";
-			if (isGerman)
+			if (MyXML.Mylanguage == "German")
 			{
 				this.imageButton2.Font = new Font(DeviceInfo._fontname, 8.5f, FontStyle.Bold, GraphicsUnit.Point, 134);
 			}
@@ -162,22 +156,19 @@ namespace JALLAVAN
 		public byte SetColorVaule(int ColorValue)
 		{
 			int level = 0;
-			bool isZero = ColorValue == 0;
-			if (isZero)
+			if (ColorValue == 0)
 			{
 				level = 0;
 			}
 			else
 			{
-				bool inRange = ColorValue >= 1 && ColorValue < 255;
-				if (inRange)
+				if (ColorValue >= 1 && ColorValue < 255)
 				{
 					level = (ColorValue - 1) / 17 + 1;
 				}
 				else
 				{
-					bool isMax = ColorValue >= 255;
-					if (isMax)
+					if (ColorValue >= 255)
 					{
 						level = 15;
 					}
@@ -194,8 +185,7 @@ namespace JALLAVAN
 		private void trackBarEx_ValueChanged(object sender, EventArgs e)
 		{
 			TrackBar trackBar = sender as TrackBar;
-			int tag = Convert.ToInt32(trackBar.Tag);
-			int channel = tag;
+			int channel = Convert.ToInt32(trackBar.Tag);
 			if (channel != 1)
 			{
 				if (channel != 2)
@@ -204,11 +194,9 @@ namespace JALLAVAN
 					{
 						// A channel can't drop to 0 while another is already 0, so at most one
 						// channel is ever zero.
-						bool otherIsZero = this.trackBarGreen.Value == 0 || this.trackBarRed.Value == 0;
-						if (otherIsZero)
+						if (this.trackBarGreen.Value == 0 || this.trackBarRed.Value == 0)
 						{
-							bool isZero = trackBar.Value == 0;
-							if (isZero)
+							if (trackBar.Value == 0)
 							{
 								trackBar.Value = 1;
 							}
@@ -218,11 +206,9 @@ namespace JALLAVAN
 				}
 				else
 				{
-					bool otherIsZero = this.trackBarRed.Value == 0 || this.trackBarBlue.Value == 0;
-					if (otherIsZero)
+					if (this.trackBarRed.Value == 0 || this.trackBarBlue.Value == 0)
 					{
-						bool isZero = trackBar.Value == 0;
-						if (isZero)
+						if (trackBar.Value == 0)
 						{
 							trackBar.Value = 1;
 						}
@@ -232,11 +218,9 @@ namespace JALLAVAN
 			}
 			else
 			{
-				bool otherIsZero = this.trackBarGreen.Value == 0 || this.trackBarBlue.Value == 0;
-				if (otherIsZero)
+				if (this.trackBarGreen.Value == 0 || this.trackBarBlue.Value == 0)
 				{
-					bool isZero = trackBar.Value == 0;
-					if (isZero)
+					if (trackBar.Value == 0)
 					{
 						trackBar.Value = 1;
 					}
@@ -257,11 +241,9 @@ namespace JALLAVAN
 			}
 			// An emptied box falls back to "1" if another box shows "0", keeping the one-zero
 			// rule. Otherwise it becomes "0".
-			bool isEmpty = qqtextBox.Text == "";
-			if (isEmpty)
+			if (qqtextBox.Text == "")
 			{
-				bool anyZero = this.TxtBoxR.Text == "0" || this.TxtBoxG.Text == "0" || this.TxtBoxB.Text == "0";
-				if (anyZero)
+				if (this.TxtBoxR.Text == "0" || this.TxtBoxG.Text == "0" || this.TxtBoxB.Text == "0")
 				{
 					qqtextBox.Text = "1";
 				}
@@ -270,13 +252,11 @@ namespace JALLAVAN
 					qqtextBox.Text = "0";
 				}
 			}
-			bool tooLarge = Convert.ToInt32(qqtextBox.Text) > 255;
-			if (tooLarge)
+			if (Convert.ToInt32(qqtextBox.Text) > 255)
 			{
 				qqtextBox.Text = "255";
 			}
-			int tag = Convert.ToInt32(qqtextBox.Tag);
-			int channel = tag;
+			int channel = Convert.ToInt32(qqtextBox.Tag);
 			if (channel != 1)
 			{
 				if (channel != 2)
@@ -301,8 +281,7 @@ namespace JALLAVAN
 
 		private void Msgtitle_MouseDown(object sender, MouseEventArgs e)
 		{
-			bool isLeftButton = MouseButtons.Left == e.Button;
-			if (isLeftButton)
+			if (MouseButtons.Left == e.Button)
 			{
 				CommonClass.ReleaseCapture();
 				// WM_SYSCOMMAND move request, so the borderless window can be dragged from
@@ -313,8 +292,7 @@ namespace JALLAVAN
 
 		protected override void Dispose(bool disposing)
 		{
-			bool shouldDispose = disposing && this.components != null;
-			if (shouldDispose)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
