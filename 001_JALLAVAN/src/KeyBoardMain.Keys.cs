@@ -29,50 +29,50 @@ namespace JALLAVAN
 			{
 				// The inset is relative to the button size. A 60x40 button gets a 50x32 frame
 				// drawn at (3,3).
-				Rectangle dstRect9 = new Rectangle(new Point(3, 3), new System.Drawing.Size(((Control)imageButton).Size.Width - 10, ((Control)imageButton).Height - 8));
-				graphics.DrawImage((Image)Resources.TK500_选择框_1, dstRect9);
+				Rectangle dstRect9 = new Rectangle(new Point(3, 3), new System.Drawing.Size(imageButton.Size.Width - 10, imageButton.Height - 8));
+				graphics.DrawImage(Resources.TK500_选择框_1, dstRect9);
 				break;
 			}
 			case 176:
 			{
-				Rectangle dstRect8 = new Rectangle(new Point(0, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 3, ((Control)imageButton).Height - 4));
-				graphics.DrawImage((Image)Resources.TK500_选择框_4, dstRect8);
+				Rectangle dstRect8 = new Rectangle(new Point(0, 1), new System.Drawing.Size(imageButton.Size.Width - 3, imageButton.Height - 4));
+				graphics.DrawImage(Resources.TK500_选择框_4, dstRect8);
 				break;
 			}
 			case 177:
 			{
-				Rectangle dstRect7 = new Rectangle(new Point(0, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 4, ((Control)imageButton).Height - 2));
-				graphics.DrawImage((Image)Resources.TK500_选择框_4, dstRect7);
+				Rectangle dstRect7 = new Rectangle(new Point(0, 1), new System.Drawing.Size(imageButton.Size.Width - 4, imageButton.Height - 2));
+				graphics.DrawImage(Resources.TK500_选择框_4, dstRect7);
 				break;
 			}
 			case 178:
 			{
-				Rectangle dstRect6 = new Rectangle(new Point(0, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 6, ((Control)imageButton).Height - 2));
-				graphics.DrawImage((Image)Resources.TK500_选择框_4, dstRect6);
+				Rectangle dstRect6 = new Rectangle(new Point(0, 1), new System.Drawing.Size(imageButton.Size.Width - 6, imageButton.Height - 2));
+				graphics.DrawImage(Resources.TK500_选择框_4, dstRect6);
 				break;
 			}
 			case 179:
 			{
-				Rectangle dstRect5 = new Rectangle(new Point(0, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 6, ((Control)imageButton).Height - 2));
-				graphics.DrawImage((Image)Resources.TK500_选择框_2, dstRect5);
+				Rectangle dstRect5 = new Rectangle(new Point(0, 1), new System.Drawing.Size(imageButton.Size.Width - 6, imageButton.Height - 2));
+				graphics.DrawImage(Resources.TK500_选择框_2, dstRect5);
 				break;
 			}
 			case 98:
 			{
-				Rectangle dstRect = new Rectangle(new Point(0, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 1, ((Control)imageButton).Height - 2));
-				graphics.DrawImage((Image)Resources.TK500_选择框_8, dstRect);
+				Rectangle dstRect = new Rectangle(new Point(0, 1), new System.Drawing.Size(imageButton.Size.Width - 1, imageButton.Height - 2));
+				graphics.DrawImage(Resources.TK500_选择框_8, dstRect);
 				break;
 			}
 			case 180:
 			{
-				Rectangle dstRect4 = new Rectangle(new Point(2, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 3, ((Control)imageButton).Height - 4));
-				graphics.DrawImage((Image)Resources.TK500_选择框_2, dstRect4);
+				Rectangle dstRect4 = new Rectangle(new Point(2, 1), new System.Drawing.Size(imageButton.Size.Width - 3, imageButton.Height - 4));
+				graphics.DrawImage(Resources.TK500_选择框_2, dstRect4);
 				break;
 			}
 			case 181:
 			{
-				Rectangle dstRect3 = new Rectangle(new Point(0, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 1, ((Control)imageButton).Height - 2));
-				graphics.DrawImage((Image)Resources.TK500_选择框_8, dstRect3);
+				Rectangle dstRect3 = new Rectangle(new Point(0, 1), new System.Drawing.Size(imageButton.Size.Width - 1, imageButton.Height - 2));
+				graphics.DrawImage(Resources.TK500_选择框_8, dstRect3);
 				break;
 			}
 			default:
@@ -80,46 +80,46 @@ namespace JALLAVAN
 				{
 				case 40:
 				{
-					Rectangle dstRect12 = new Rectangle(new Point(2, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 3, ((Control)imageButton).Height));
-					graphics.DrawImage((Image)Resources.TK500_选择框_1, dstRect12);
+					Rectangle dstRect12 = new Rectangle(new Point(2, 1), new System.Drawing.Size(imageButton.Size.Width - 3, imageButton.Height));
+					graphics.DrawImage(Resources.TK500_选择框_1, dstRect12);
 					break;
 				}
 				case 57:
 				{
-					Rectangle dstRect11 = new Rectangle(new Point(1, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 2, ((Control)imageButton).Height - 4));
-					graphics.DrawImage((Image)Resources.TK500_选择框_3, dstRect11);
+					Rectangle dstRect11 = new Rectangle(new Point(1, 1), new System.Drawing.Size(imageButton.Size.Width - 2, imageButton.Height - 4));
+					graphics.DrawImage(Resources.TK500_选择框_3, dstRect11);
 					break;
 				}
 				case 43:
 				{
-					Rectangle dstRect10 = new Rectangle(new Point(2, 1), new System.Drawing.Size(((Control)imageButton).Size.Width - 6, ((Control)imageButton).Height - 4));
-					graphics.DrawImage((Image)Resources.TK500_选择框_3, dstRect10);
+					Rectangle dstRect10 = new Rectangle(new Point(2, 1), new System.Drawing.Size(imageButton.Size.Width - 6, imageButton.Height - 4));
+					graphics.DrawImage(Resources.TK500_选择框_3, dstRect10);
 					break;
 				}
 				case 44:
 				{
-					Rectangle dstRect13 = new Rectangle(new Point(0, 0), new System.Drawing.Size(((Control)imageButton).Size.Width, ((Control)imageButton).Height));
-					graphics.DrawImage((Image)Resources.TK500_选择框_6, dstRect13);
+					Rectangle dstRect13 = new Rectangle(new Point(0, 0), new System.Drawing.Size(imageButton.Size.Width, imageButton.Height));
+					graphics.DrawImage(Resources.TK500_选择框_6, dstRect13);
 					break;
 				}
 				case 87:
 				{
-					Rectangle dstRect14 = new Rectangle(new Point(2, 2), new System.Drawing.Size(((Control)imageButton).Size.Width - 2, ((Control)imageButton).Height - 2));
-					graphics.DrawImage((Image)Resources.TK500_选择框_9, dstRect14);
+					Rectangle dstRect14 = new Rectangle(new Point(2, 2), new System.Drawing.Size(imageButton.Size.Width - 2, imageButton.Height - 2));
+					graphics.DrawImage(Resources.TK500_选择框_9, dstRect14);
 					break;
 				}
 				case 88:
 				{
-					Rectangle dstRect15 = new Rectangle(new Point(0, 2), new System.Drawing.Size(((Control)imageButton).Size.Width - 1, ((Control)imageButton).Height - 2));
-					graphics.DrawImage((Image)Resources.TK500_选择框_9, dstRect15);
+					Rectangle dstRect15 = new Rectangle(new Point(0, 2), new System.Drawing.Size(imageButton.Size.Width - 1, imageButton.Height - 2));
+					graphics.DrawImage(Resources.TK500_选择框_9, dstRect15);
 					break;
 				}
 				// Codes not listed in either switch use frame 1, shifted 2 px right and shrunk by
 				// 1 px in each direction.
 				default:
 				{
-					Rectangle dstRect16 = new Rectangle(new Point(2, 0), new System.Drawing.Size(((Control)imageButton).Width - 1, ((Control)imageButton).Height - 1));
-					graphics.DrawImage((Image)Resources.TK500_选择框_1, dstRect16);
+					Rectangle dstRect16 = new Rectangle(new Point(2, 0), new System.Drawing.Size(imageButton.Width - 1, imageButton.Height - 1));
+					graphics.DrawImage(Resources.TK500_选择框_1, dstRect16);
 					break;
 				}
 				}
@@ -141,74 +141,74 @@ namespace JALLAVAN
 			case 40:
 			{
 				Rectangle dstRect3 = new Rectangle(new Point(1, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect3);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect3);
 				Rectangle dstRect4 = new Rectangle(new Point(50, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect4);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect4);
 				break;
 			}
 			case 49:
 			{
 				Rectangle dstRect5 = new Rectangle(new Point(1, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect5);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect5);
 				Rectangle dstRect6 = new Rectangle(new Point(19, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect6);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect6);
 				break;
 			}
 			case 57:
 			{
 				Rectangle dstRect7 = new Rectangle(new Point(1, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect7);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect7);
 				Rectangle dstRect8 = new Rectangle(new Point(28, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect8);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect8);
 				break;
 			}
 			case 42:
 			{
 				Rectangle dstRect9 = new Rectangle(new Point(2, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect9);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect9);
 				Rectangle dstRect10 = new Rectangle(new Point(40, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect10);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect10);
 				break;
 			}
 			case 43:
 			{
 				Rectangle dstRect15 = new Rectangle(new Point(1, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect15);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect15);
 				Rectangle dstRect16 = new Rectangle(new Point(24, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect16);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect16);
 				break;
 			}
 			case 44:
 			{
 				Rectangle dstRect19 = new Rectangle(new Point(0, 1), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect19);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect19);
 				Rectangle dstRect20 = new Rectangle(new Point(210, 1), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect20);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect20);
 				break;
 			}
 			case 87:
 			{
 				// Codes 87 and 88 use the tall 27x67 halves instead of the 28x30 ones.
 				Rectangle dstRect21 = new Rectangle(new Point(2, 0), new System.Drawing.Size(27, 67));
-				graphics.DrawImage((Image)Resources.TK500_选择框_长左, dstRect21);
+				graphics.DrawImage(Resources.TK500_选择框_长左, dstRect21);
 				Rectangle dstRect22 = new Rectangle(new Point(5, 0), new System.Drawing.Size(27, 67));
-				graphics.DrawImage((Image)Resources.TK500_选择框_长右, dstRect22);
+				graphics.DrawImage(Resources.TK500_选择框_长右, dstRect22);
 				break;
 			}
 			case 88:
 			{
 				Rectangle dstRect23 = new Rectangle(new Point(2, 0), new System.Drawing.Size(27, 67));
-				graphics.DrawImage((Image)Resources.TK500_选择框_长左, dstRect23);
+				graphics.DrawImage(Resources.TK500_选择框_长左, dstRect23);
 				Rectangle dstRect24 = new Rectangle(new Point(5, 0), new System.Drawing.Size(27, 67));
-				graphics.DrawImage((Image)Resources.TK500_选择框_长右, dstRect24);
+				graphics.DrawImage(Resources.TK500_选择框_长右, dstRect24);
 				break;
 			}
 			case 98:
 			{
 				Rectangle dstRect25 = new Rectangle(new Point(2, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect25);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect25);
 				Rectangle dstRect26 = new Rectangle(new Point(39, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect26);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect26);
 				break;
 			}
 			// These codes share DrawSpicleKey, which puts the right half at x=11.
@@ -221,9 +221,9 @@ namespace JALLAVAN
 			case 177:
 			{
 				Rectangle dstRect11 = new Rectangle(new Point(1, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect11);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect11);
 				Rectangle dstRect12 = new Rectangle(new Point(45, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect12);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect12);
 				break;
 			}
 			case 178:
@@ -238,9 +238,9 @@ namespace JALLAVAN
 			case 181:
 			{
 				Rectangle dstRect17 = new Rectangle(new Point(0, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect17);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect17);
 				Rectangle dstRect18 = new Rectangle(new Point(67, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect18);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect18);
 				break;
 			}
 			case 182:
@@ -249,9 +249,9 @@ namespace JALLAVAN
 			default:
 			{
 				Rectangle dstRect27 = new Rectangle(new Point(1, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect27);
+				graphics.DrawImage(Resources.TK500_选择框_小左, dstRect27);
 				Rectangle dstRect28 = new Rectangle(new Point(5, 0), new System.Drawing.Size(28, 30));
-				graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect28);
+				graphics.DrawImage(Resources.TK500_选择框_小右, dstRect28);
 				break;
 			}
 			}
@@ -264,9 +264,9 @@ namespace JALLAVAN
 		{
 			Graphics graphics = e.Graphics;
 			Rectangle dstRect = new Rectangle(new Point(0, 0), new System.Drawing.Size(28, 30));
-			graphics.DrawImage((Image)Resources.TK500_选择框_小左, dstRect);
+			graphics.DrawImage(Resources.TK500_选择框_小左, dstRect);
 			Rectangle dstRect2 = new Rectangle(new Point(11, 0), new System.Drawing.Size(28, 30));
-			graphics.DrawImage((Image)Resources.TK500_选择框_小右, dstRect2);
+			graphics.DrawImage(Resources.TK500_选择框_小右, dstRect2);
 		}
 
 		private void btnMin_Click(object sender, EventArgs e)
@@ -824,9 +824,9 @@ namespace JALLAVAN
 		private void imageButton2_MouseDown(object sender, MouseEventArgs e)
 		{
 			// The guard stops an out-of-range access when the page has only one tab.
-			if (((TabControl)_myKeyPage).TabPages.Count > 1)
+			if (_myKeyPage.TabPages.Count > 1)
 			{
-				((TabControl)_myKeyPage).SelectedTab = ((TabControl)_myKeyPage).TabPages[1];
+				_myKeyPage.SelectedTab = _myKeyPage.TabPages[1];
 			}
 		}
 	}
