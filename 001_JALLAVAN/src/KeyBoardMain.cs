@@ -130,13 +130,13 @@ namespace JALLAVAN
             {
                 if (MyXML.IsUpdateTip())
                 {
-                    string str = string.Empty;
+                    string updateFile = string.Empty;
                     if (DeviceInfo._findHidBll._myHid._deviceType == HIDCommonClass.DeviceType.GK1050)
                     {
-                        str = Application.StartupPath.ToString() + "\\GK1050FW\\" + MyXML.GK1050LoadUpdateFileName()+".dld";
+                        updateFile = Application.StartupPath.ToString() + "\\GK1050FW\\" + MyXML.GK1050LoadUpdateFileName()+".dld";
                     }
                     
-                    if (System.IO.File.Exists(str))
+                    if (System.IO.File.Exists(updateFile))
                     {
                         string newFw = this.ChangeMouseVersion(DeviceInfo._findHidBll._myHid.MouseVersion);
                         string tips = DeviceInfo.liCurrentLan[178];
@@ -170,7 +170,7 @@ namespace JALLAVAN
             // Removing before adding keeps a single Mode subscription however often GetMode runs.
             DeviceInfo._findHidBll._myHid.Mode_event -= Mode;
             DeviceInfo._findHidBll._myHid.Mode_event += Mode;
-            DeviceInfo._findHidBll.KeyMacroGetInfo((byte)2);
+            DeviceInfo._findHidBll.KeyMacroGetInfo(2);
             this.Invoke((EventHandler)delegate
             {            
                 // Substring(0, 3) throws if the version text is shorter than three characters, and
@@ -221,8 +221,8 @@ namespace JALLAVAN
             if (MacroNameList.myInfoData.Count > 0)
             {
                 int j = 0;
-                // This local counter shadows the Index field, and the field is not touched here.
-                int Index = 0;
+                // This local counter is the entry number; the Index field is not touched here.
+                int entry = 0;
                 try
                 {
                     // Lists are cleared only when data is present. With an empty myInfoData the
@@ -243,8 +243,8 @@ namespace JALLAVAN
                         // ends the loop and keeps what was built, so a list can end up with fewer
                         // than 128 entries.
                         LoadKeyData.buff2 = Convert.ToByte(MacroNameList.myInfoData[j + 1]);
-                        this.SetEntity(Index, LoadKeyData);
-                        Index++;
+                        this.SetEntity(entry, LoadKeyData);
+                        entry++;
                         j += 2;
                     }
                 }
@@ -404,7 +404,7 @@ namespace JALLAVAN
                 if (node.UsingID == 0xfd)
                 {
                     node.SpecialKey = Convert.ToByte(Data.buff2);
-                    node.UsingData = (byte)Data.buff2;
+                    node.UsingData = Data.buff2;
                 }
                 node.KeyBoradIndex = Convert.ToByte(Index - 384);
                 _CommEntitys4.Add(node);
@@ -425,12 +425,12 @@ namespace JALLAVAN
                 if (node.UsingID == 0xfe)
                 {
                     node.NormalKey = Convert.ToByte(Data.buff2);
-                    node.UsingData = (byte)Data.buff2;
+                    node.UsingData = Data.buff2;
                 }
                 if (node.UsingID == 0xfd)
                 {
                     node.SpecialKey = Convert.ToByte(Data.buff2);
-                    node.UsingData = (byte)Data.buff2;
+                    node.UsingData = Data.buff2;
                 }
                 node.KeyBoradIndex = Convert.ToByte(Index - 512);
                 _CommEntitys5.Add(node);
@@ -653,22 +653,19 @@ namespace JALLAVAN
                         case 1:
                             foreach (CommonEntity entity in _CommEntitys1)
                             {
-                                CommonEntity node = entity;
-                                SetModeData(node);
+                                SetModeData(entity);
                             }
                             break;
                         case 2:
                             foreach (CommonEntity entity in _CommEntitys2)
                             {
-                                CommonEntity node = entity;
-                                SetModeData(node);
+                                SetModeData(entity);
                             }
                             break;
                         case 3:
                             foreach (CommonEntity entity in _CommEntitys3)
                             {
-                                CommonEntity node = entity;
-                                SetModeData(node);
+                                SetModeData(entity);
                             }
                             break;
                         case 4:
@@ -768,8 +765,8 @@ namespace JALLAVAN
                 if (control is ImageButton)
                 {
                     ImageButton btn = control as ImageButton;
-                    int j = MG400BLL.KeyCodeIndex.CodeToIndex((byte)btn.value);
-                    if (j == entity.KeyBoradIndex)
+                    int keyIndex = MG400BLL.KeyCodeIndex.CodeToIndex((byte)btn.value);
+                    if (keyIndex == entity.KeyBoradIndex)
                     {
                         // Mode reads this Tag back as the list index of the selected key.
                         btn.Tag = entity.KeyBoradIndex;
