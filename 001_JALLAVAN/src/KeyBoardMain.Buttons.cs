@@ -150,9 +150,9 @@ namespace JALLAVAN
             if (DeviceInfo.IsApply == false)
             {
                 // The prompt texts come from language list entries 116 and 129.
-                string StrtWirteFile = DeviceInfo.liCurrentLan[116];
-                string StrieProFile = DeviceInfo.liCurrentLan[129];
-                Msgtitle frm = new Msgtitle(StrieProFile, StrtWirteFile);
+                string title = DeviceInfo.liCurrentLan[116];
+                string message = DeviceInfo.liCurrentLan[129];
+                Msgtitle frm = new Msgtitle(message, title);
                 if (frm.ShowDialog() == DialogResult.Cancel)
                 {
                     isappyClick = false;
@@ -267,12 +267,12 @@ namespace JALLAVAN
         {
             //Reset Device All Value?
 
-            string StrtWirteFile = DeviceInfo.liCurrentLan[10];
+            string title = DeviceInfo.liCurrentLan[10];
             // The confirmation text comes from language entries 10 and 117. The device is reset
             // only when the user presses OK.
-            string StrieProFile = DeviceInfo.liCurrentLan[117];
+            string message = DeviceInfo.liCurrentLan[117];
 
-            Msgtitle frm = new Msgtitle(StrieProFile,StrtWirteFile);
+            Msgtitle frm = new Msgtitle(message,title);
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The report is always 64 bytes, and the unset bytes stay zero. Two commands go
@@ -419,27 +419,25 @@ namespace JALLAVAN
         /// <summary>
         /// Pads the number to three digits and puts a dot between each digit: 121 gives "1.2.1", 45
         /// gives "0.4.5" and 7 gives "0.0.7". Only 0 to 999 produce a version. With four or more
-        /// digits Mouse stays empty, and Substring throws ArgumentOutOfRangeException.
+        /// digits the padded text stays empty, and Substring throws ArgumentOutOfRangeException.
         /// </summary>
         public string ChangeMouseVersion(int Version)
         {
             
-            string VersionValue ="";
-            string Mouse = "";
+            string padded = "";
             if (Version.ToString().Length==1)
             {
-                Mouse = "00"+Version.ToString();
+                padded = "00"+Version.ToString();
             }
             else if (Version.ToString().Length == 2)
             {
-                Mouse = "0" + Version.ToString();
+                padded = "0" + Version.ToString();
             }
             else if(Version.ToString().Length == 3)
             {
-                Mouse = Version.ToString();
+                padded = Version.ToString();
             }
-            VersionValue = Mouse.ToString().Substring(0, 1) + "." + Mouse.ToString().Substring(1, 1) + "." + Mouse.ToString().Substring(2, 1);
-            return VersionValue;
+            return padded.ToString().Substring(0, 1) + "." + padded.ToString().Substring(1, 1) + "." + padded.ToString().Substring(2, 1);
         }
         /// <summary>
         /// 二代键盘 三个灯光的设置界面
