@@ -29,7 +29,7 @@ namespace JALLAVAN
         [DllImport("user32", EntryPoint = "SendMessage")]
         public static extern int SendMessage(int hWnd, int hMsg, int wParam, int lParam);
         
-        private Thread tt;
+        private Thread updateThread;
         private UpdateThreadData data = new UpdateThreadData();
         
         private CUSBBootloader Bootloader;
@@ -60,19 +60,19 @@ namespace JALLAVAN
         public UpDateProgreessBar(string _filename, string _devicePath)
         {
             InitializeComponent();
-            // Must run before SetDevice, which may set Value to Maximum. With 0x1e0 the bar fills
+            // Must run before SetDevice, which may set Value to Maximum. The bar fills
             // after 480 ticks, about 48 s at the Timer's default 100 ms interval.
-            this.StartTime(0x1e0);
+            this.StartTime(480);
             this._cyDevices = new USBDeviceList(CyConst.DEVICES_CYUSB, new App_PnP_Callback(this.PnPCyUSBEventHandler));
             this._hidDevices = new USBDeviceList(CyConst.DEVICES_HID, new App_PnP_Callback(this.PnPHIDEventHandler));
             // Bootloader is chosen here and must exist before the worker thread calls it.
             this.SetDevice();
             this.data.fileName = _filename;
             this.data.Path = _devicePath;
-            this.tt = new Thread(new ParameterizedThreadStart(this.UpdateFirmware));
+            this.updateThread = new Thread(new ParameterizedThreadStart(this.UpdateFirmware));
             // A background thread does not keep the process alive after the form exits.
-            this.tt.IsBackground = true;
-            this.tt.Start(this.data);
+            this.updateThread.IsBackground = true;
+            this.updateThread.Start(this.data);
             base.TopMost = false;
         }
 
@@ -119,8 +119,8 @@ namespace JALLAVAN
             else
             {
                 this.timer.Stop();
-                string title = DeviceInfo.liCurrentLan[0x74];
-                string message = DeviceInfo.liCurrentLan[0x92];
+                string title = DeviceInfo.liCurrentLan[116];
+                string message = DeviceInfo.liCurrentLan[146];
                 // ShowDialog blocks, so the exit calls below run only after the message is closed.
                 new Msgtitle(message, title, false) { TopMost = true }.ShowDialog();
                 Application.ExitThread();
@@ -134,7 +134,7 @@ namespace JALLAVAN
         private void ProgreessBarFormEx_Load(object sender, EventArgs e)
         {
             // Matches the 344 x 24 bar, so no form background shows around it.
-            base.Size = new Size(0x158, 0x18);
+            base.Size = new Size(344, 24);
         }
 
         private void UpdateFirmware(object data)

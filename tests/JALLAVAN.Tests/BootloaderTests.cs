@@ -72,7 +72,7 @@ namespace JALLAVAN.Tests
             UpDateProgreessBar bar = new UpDateProgreessBar(UpdateFile(Good), "none");
             try
             {
-                Assert.True(((Thread)typeof(UpDateProgreessBar).GetField("tt", Any).GetValue(bar)).Join(2000));
+                Assert.True(((Thread)typeof(UpDateProgreessBar).GetField("updateThread", Any).GetValue(bar)).Join(2000));
                 typeof(UpDateProgreessBar).GetMethod("UpdateFirmware", Any).Invoke(bar, new[] { typeof(UpDateProgreessBar).GetField("data", Any).GetValue(bar) });
                 ProgressBarEx progress = (ProgressBarEx)typeof(UpDateProgreessBar).GetField("progressBarEx1", Any).GetValue(bar);
                 Assert.Equal(progress.Maximum, progress.Value);

@@ -233,7 +233,7 @@ namespace JALLAVAN.Tests
             Assert.Equal("Saved", m.Name);
             MacroFrom g = Open();
             LabelSave label = Field<Panel>(g, "panelData").Controls.OfType<LabelSave>().Single(l => l.MacroID == id);
-            Call(g, "Delete_MouseDown", label, null);
+            Call(g, "MacroLabel_MouseDown", label, null);
             Wait(() => Steps(g).Count > 1);
             Assert.Equal(new[] { 2, 1, 3, 0 }, Steps(g).Select(s => (int)s.EventType));
             Assert.Equal(0x2c, Steps(g)[0].KeyValue);
@@ -252,7 +252,7 @@ namespace JALLAVAN.Tests
             Assert.Equal("New", KeyboardNames().Single(x => x.MacroID == id).Name);
             int redrawn = -1;
             f.DrawRed_Event += x => redrawn = x;
-            Call(f, "Delete_MouseDown", label, null);
+            Call(f, "MacroLabel_MouseDown", label, null);
             Answer("");
             Call(f, "btnDelete_MouseDown", null, null);
             Assert.Equal(id, redrawn);

@@ -238,7 +238,7 @@ namespace JALLAVAN.Mouse
                 label.title = Common.MacroNameList.myMacroName[i].Name;
                 int size = Common.MacroNameList.myMacroName[i].Size;
                 label.DataLen = size.ToString();
-                label.MouseDown += new System.Windows.Forms.MouseEventHandler(Delete_MouseDown);
+                label.MouseDown += new System.Windows.Forms.MouseEventHandler(MacroLabel_MouseDown);
                 label.DoubleClick += new System.EventHandler(listMacroName_DoubleClick);
                 label.Image = JALLAVAN.Properties.Resources.宏清单_底框;
                 newLabel = label;
@@ -2008,7 +2008,7 @@ namespace JALLAVAN.Mouse
                     label.PowerType = PowerType;
                     label.Font = new System.Drawing.Font(DeviceInfo._fontname, 9f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 134);
                     label.Image = JALLAVAN.Properties.Resources.宏清单_底框;
-                    label.MouseDown += new System.Windows.Forms.MouseEventHandler(Delete_MouseDown);
+                    label.MouseDown += new System.Windows.Forms.MouseEventHandler(MacroLabel_MouseDown);
                     label.DoubleClick += new System.EventHandler(listMacroName_DoubleClick);
                     Common.MacroNameStruct macro = default(Common.MacroNameStruct);
                     macro.MacroID = MacroID;
@@ -2305,7 +2305,7 @@ namespace JALLAVAN.Mouse
         /// clears the list and asks the device for its steps. readData adds the End row back when
         /// the data arrives.
         /// </summary>
-        private void Delete_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void MacroLabel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (selectedLabel != null)
             {
