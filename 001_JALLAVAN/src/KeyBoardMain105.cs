@@ -326,11 +326,11 @@ namespace JALLAVAN
 					// loop in the empty catch, and keys already added stay in the lists.
 					while (i < MacroNameList.myInfoData.Count)
 					{
-						ReadData _ReadData = new ReadData(
+						ReadData readData = new ReadData(
 							);
-						_ReadData.buff1 = Convert.ToByte(MacroNameList.myInfoData[i]);
-						_ReadData.buff2 = Convert.ToByte(MacroNameList.myInfoData[i + 1]);
-						this.SetEntity(Index, _ReadData);
+						readData.buff1 = Convert.ToByte(MacroNameList.myInfoData[i]);
+						readData.buff2 = Convert.ToByte(MacroNameList.myInfoData[i + 1]);
+						this.SetEntity(Index, readData);
 						Index++;
 						i += 2;
 					}
@@ -395,13 +395,13 @@ namespace JALLAVAN
 				}
 				if (entity.UsingID == 254)
 				{
-					entity.NormalKey = (byte) Data.buff2;
+					entity.NormalKey = Data.buff2;
 					entity.UsingData = Data.buff2;
 					entity.ComType = CommonType.KeyBoard;
 				}
 				if (entity.UsingID == 253)
 				{
-					entity.SpecialKey = (byte) Data.buff2;
+					entity.SpecialKey = Data.buff2;
 					entity.UsingData = Data.buff2;
 					entity.ComType = CommonType.KeyBoard;
 				}
@@ -435,12 +435,12 @@ namespace JALLAVAN
 				}
 				if (entity2.UsingID == 254)
 				{
-					entity2.NormalKey = (byte) Data.buff2;
+					entity2.NormalKey = Data.buff2;
 					entity2.UsingData = Data.buff2;
 				}
 				if (entity2.UsingID == 253)
 				{
-					entity2.SpecialKey = (byte) Data.buff2;
+					entity2.SpecialKey = Data.buff2;
 					entity2.UsingData = Data.buff2;
 				}
 				entity2.KeyBoradIndex = (byte) (Index - 128);
@@ -462,12 +462,12 @@ namespace JALLAVAN
 				}
 				if (entity3.UsingID == 254)
 				{
-					entity3.NormalKey = (byte) Data.buff2;
+					entity3.NormalKey = Data.buff2;
 					entity3.UsingData = Data.buff2;
 				}
 				if (entity3.UsingID == 253)
 				{
-					entity3.SpecialKey = (byte) Data.buff2;
+					entity3.SpecialKey = Data.buff2;
 					entity3.UsingData = Data.buff2;
 				}
 				entity3.KeyBoradIndex = (byte) (Index - 256);
@@ -489,13 +489,13 @@ namespace JALLAVAN
 				}
 				if (entity4.UsingID == 254)
 				{
-					entity4.NormalKey = (byte) Data.buff2;
+					entity4.NormalKey = Data.buff2;
 					entity4.UsingData = Data.buff2;
 				}
 				if (entity4.UsingID == 253)
 				{
-					entity4.SpecialKey = (byte) Data.buff2;
-					entity4.UsingData = (byte) Data.buff2;
+					entity4.SpecialKey = Data.buff2;
+					entity4.UsingData = Data.buff2;
 				}
 				entity4.KeyBoradIndex = (byte) (Index - 384);
 				this._CommEntitys4.Add(entity4);
@@ -516,13 +516,13 @@ namespace JALLAVAN
 				}
 				if (entity5.UsingID == 254)
 				{
-					entity5.NormalKey = (byte) Data.buff2;
-					entity5.UsingData = (byte) Data.buff2;
+					entity5.NormalKey = Data.buff2;
+					entity5.UsingData = Data.buff2;
 				}
 				if (entity5.UsingID == 253)
 				{
-					entity5.SpecialKey = (byte) Data.buff2;
-					entity5.UsingData = (byte) Data.buff2;
+					entity5.SpecialKey = Data.buff2;
+					entity5.UsingData = Data.buff2;
 				}
 				entity5.KeyBoradIndex = (byte) (Index - 512);
 				this._CommEntitys5.Add(entity5);
@@ -727,8 +727,7 @@ namespace JALLAVAN
 						{
 							foreach (CommonEntity commonEntity in this._CommEntitys1)
 							{
-								CommonEntity Enitity = commonEntity;
-								this.SetModeData(Enitity);
+								this.SetModeData(commonEntity);
 							}
 							break;
 						}
@@ -736,8 +735,7 @@ namespace JALLAVAN
 						{
 							foreach (CommonEntity commonEntity2 in this._CommEntitys2)
 							{
-								CommonEntity Enitity2 = commonEntity2;
-								this.SetModeData(Enitity2);
+								this.SetModeData(commonEntity2);
 							}
 							break;
 						}
@@ -745,8 +743,7 @@ namespace JALLAVAN
 						{
 							foreach (CommonEntity commonEntity3 in this._CommEntitys3)
 							{
-								CommonEntity Enitity3 = commonEntity3;
-								this.SetModeData(Enitity3);
+								this.SetModeData(commonEntity3);
 							}
 							break;
 						}
@@ -796,7 +793,7 @@ namespace JALLAVAN
 						CommEntity.KeyBoardCode = this.lastBtn.value;
 						CommEntity.KeyBoradIndex = KeyCodeIndex.CodeToIndex((byte) this.lastBtn.value);
 						CommEntity.UsingText = this.USBGetoneKeyText(CommEntity.UsingID, CommEntity);
-						this.lastBtn.NormalImage = (Image) null;
+						this.lastBtn.NormalImage = null;
 					}
 					Invalidate();
 				});
