@@ -801,12 +801,12 @@ namespace JALLAVAN
         public void ResDrawRed(int MacroID)
         {
             // Only ImageButtons are keys; every other control in the panel is skipped.
-            foreach (Control btn1 in this.Controls)
+            foreach (Control control in this.Controls)
             {
-                if (btn1 is ImageButton)
+                if (control is ImageButton)
                 {
-                    ImageButton btn = btn1 as ImageButton;
-                    int Num = Convert.ToInt32(btn.Tag);
+                    ImageButton btn = control as ImageButton;
+                    int keyIndex = Convert.ToInt32(btn.Tag);
                     CommonEntity Com = new CommonEntity();
                     // Only the current mode's list is checked against the buttons here. All five
                     // mode lists are then handled by DeleMacroInEnity below.
@@ -814,27 +814,27 @@ namespace JALLAVAN
                     {
                         case 1:
                             {
-                                Com = this._CommEntitys1[Num];
+                                Com = this._CommEntitys1[keyIndex];
                                 break;
                             }
                         case 2:
                             {
-                                Com = this._CommEntitys2[Num];
+                                Com = this._CommEntitys2[keyIndex];
                                 break;
                             }
                         case 3:
                             {
-                                Com = this._CommEntitys3[Num];
+                                Com = this._CommEntitys3[keyIndex];
                                 break;
                             }
                         case 4:
                             {
-                                Com = this._CommEntitys4[Num];
+                                Com = this._CommEntitys4[keyIndex];
                                 break;
                             }
                         case 5:
                             {
-                                Com = this._CommEntitys5[Num];
+                                Com = this._CommEntitys5[keyIndex];
                                 break;
                             }
                     }
