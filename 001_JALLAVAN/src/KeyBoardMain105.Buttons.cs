@@ -36,8 +36,8 @@ namespace JALLAVAN
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
                 // Panels open 293 pixels left of the stored main-window position, with top edges
                 // aligned. For example, MainX 800 and MainY 100 place the panel at (507, 100).
-                int nWidth = MainPoint.X - 293;
-                int nHeigth = MainPoint.Y;
+                int left = MainPoint.X - 293;
+                int top = MainPoint.Y;
 
 
                 if (_LightForm == null)
@@ -45,7 +45,7 @@ namespace JALLAVAN
                     _LightForm = new LightFrom();
                 }
                 _LightForm.StartPosition = FormStartPosition.Manual;
-                _LightForm.Location = new Point(nWidth, nHeigth);
+                _LightForm.Location = new Point(left, top);
                 _LightForm.ShowInTaskbar = false;
                 // The panel is primed with the keyboard's current light type, speed and level
                 // every time it opens, not only on creation.
@@ -119,13 +119,13 @@ namespace JALLAVAN
                 }
 
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
-                int nWidth = MainPoint.X - 293;
-                int nHeigth = MainPoint.Y;
+                int left = MainPoint.X - 293;
+                int top = MainPoint.Y;
 
 
 
                 _ProFileFrom.StartPosition = FormStartPosition.Manual;
-                _ProFileFrom.Location = new Point(nWidth, nHeigth);
+                _ProFileFrom.Location = new Point(left, top);
                 _ProFileFrom.ShowInTaskbar = false;
                 // The selection in the profile list is refreshed before every show.
                 _ProFileFrom.SetListBoxSelectindex();
@@ -142,7 +142,7 @@ namespace JALLAVAN
         /// </summary>
         public bool ShowTip()
         {
-            bool returnflag = true;
+            bool proceed = true;
             // When IsApply is already set, no dialog is shown and the caller proceeds.
             if (!DeviceInfo.IsApply)
             {
@@ -155,17 +155,17 @@ namespace JALLAVAN
                 // main window.
                 if (from.ShowDialog() == DialogResult.Cancel)
                 {
-                    returnflag = false;
+                    proceed = false;
                 }
                 else
                 {
-                    returnflag = true;
+                    proceed = true;
                     DeviceInfo.IsSelectFromMain = true;
                     DeviceInfo.IsApply = true;
                 }
                 from.Dispose();
             }
-            return returnflag;
+            return proceed;
         }
         private void BtnKeySetting_MouseDown(object sender, MouseEventArgs e)
         {
@@ -203,8 +203,8 @@ namespace JALLAVAN
                         break;
                 }
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
-                int nWidth = MainPoint.X - 293;
-                int nHeigth = MainPoint.Y;
+                int left = MainPoint.X - 293;
+                int top = MainPoint.Y;
 
 
 
@@ -222,7 +222,7 @@ namespace JALLAVAN
                 if (_KeyFunForm != null)
                 {
                     _KeyFunForm.StartPosition = FormStartPosition.Manual;
-                    _KeyFunForm.Location = new Point(nWidth, nHeigth);
+                    _KeyFunForm.Location = new Point(left, top);
                     _KeyFunForm.ShowInTaskbar = false;
                     _KeyFunForm.Show();
                     _KeyFunForm.BringToFront();
@@ -462,7 +462,6 @@ namespace JALLAVAN
         public string ChangeMouseVersion(int Version)
         {
 
-            string changestr = string.Empty;
             string temp = string.Empty;
             if (Version.ToString().Length == 1)
             {
@@ -476,8 +475,7 @@ namespace JALLAVAN
             {
                 temp = Version.ToString();
             }
-            changestr = temp.ToString().Substring(0, 1) + "." + temp.ToString().Substring(1, 1) + "." + temp.ToString().Substring(2, 1);
-            return changestr;
+            return temp.Substring(0, 1) + "." + temp.Substring(1, 1) + "." + temp.Substring(2, 1);
         }
         #endregion
 
