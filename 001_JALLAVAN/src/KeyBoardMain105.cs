@@ -530,7 +530,7 @@ namespace JALLAVAN
 		}
 		public string USBGetoneKeyText(int KeyID, CommonEntity entity)
 		{
-			string Text = string.Empty;
+			string keyText = string.Empty;
 			bool isFind = false;
 			// IDs with no case, for example 128, 142 or 185, return an empty string.
 			switch (KeyID)
@@ -540,133 +540,133 @@ namespace JALLAVAN
 					// nothing.
 					if (entity.KeyBoardCode == 0)
 					{
-						Text = "";
+						keyText = "";
 					}
 					else
 					{
-						Text = KeyCodeIndex.myDictionary[entity.KeyBoardCode];
+						keyText = KeyCodeIndex.myDictionary[entity.KeyBoardCode];
 					}
 					break;
 				case 129:
-					Text = DeviceInfo.liCurrentLan[19];
+					keyText = DeviceInfo.liCurrentLan[19];
 					break;
 				case 130:
-					Text = DeviceInfo.liCurrentLan[20];
+					keyText = DeviceInfo.liCurrentLan[20];
 					break;
 				case 131:
-					Text = DeviceInfo.liCurrentLan[21];
+					keyText = DeviceInfo.liCurrentLan[21];
 					break;
 				case 132:
-					Text = DeviceInfo.liCurrentLan[22];
+					keyText = DeviceInfo.liCurrentLan[22];
 					break;
 				case 133:
-					Text = DeviceInfo.liCurrentLan[23];
+					keyText = DeviceInfo.liCurrentLan[23];
 					break;
 				case 134:
-					Text = DeviceInfo.liCurrentLan[24];
+					keyText = DeviceInfo.liCurrentLan[24];
 					break;
 				case 135:
-					Text = DeviceInfo.liCurrentLan[37];
+					keyText = DeviceInfo.liCurrentLan[37];
 					break;
 				// IDs 137 and 138 reuse the texts of 135 and 136, and 141 reuses the text of 139.
 				case 136:
-					Text = DeviceInfo.liCurrentLan[38];
+					keyText = DeviceInfo.liCurrentLan[38];
 					break;
 				case 137:
-					Text = DeviceInfo.liCurrentLan[37];
+					keyText = DeviceInfo.liCurrentLan[37];
 					break;
 				case 138:
-					Text = DeviceInfo.liCurrentLan[38];
+					keyText = DeviceInfo.liCurrentLan[38];
 					break;
 				case 139:
-					Text = DeviceInfo.liCurrentLan[83];
+					keyText = DeviceInfo.liCurrentLan[83];
 					break;
 				case 140:
-					Text = DeviceInfo.liCurrentLan[99];
+					keyText = DeviceInfo.liCurrentLan[99];
 					break;
 				case 141:
-					Text = DeviceInfo.liCurrentLan[83];
+					keyText = DeviceInfo.liCurrentLan[83];
 					break;
 				case 144:
-					Text = DeviceInfo.liCurrentLan[25];
+					keyText = DeviceInfo.liCurrentLan[25];
 					break;
 				case 145:
-					Text = DeviceInfo.liCurrentLan[26];
+					keyText = DeviceInfo.liCurrentLan[26];
 					break;
 				case 146:
-					Text = DeviceInfo.liCurrentLan[27];
+					keyText = DeviceInfo.liCurrentLan[27];
 					break;
 				case 147:
-					Text = DeviceInfo.liCurrentLan[28];
+					keyText = DeviceInfo.liCurrentLan[28];
 					break;
 				case 148:
-					Text = DeviceInfo.liCurrentLan[29];
+					keyText = DeviceInfo.liCurrentLan[29];
 					break;
 				case 149:
-					Text = DeviceInfo.liCurrentLan[30];
+					keyText = DeviceInfo.liCurrentLan[30];
 					break;
 				case 150:
-					Text = DeviceInfo.liCurrentLan[31];
+					keyText = DeviceInfo.liCurrentLan[31];
 					break;
 				case 160:
-					Text = DeviceInfo.liCurrentLan[36];
+					keyText = DeviceInfo.liCurrentLan[36];
 					break;
 				case 161:
-					Text = DeviceInfo.liCurrentLan[34];
+					keyText = DeviceInfo.liCurrentLan[34];
 					break;
 				case 162:
-					Text = DeviceInfo.liCurrentLan[37];
+					keyText = DeviceInfo.liCurrentLan[37];
 					break;
 				case 163:
-					Text = DeviceInfo.liCurrentLan[33];
+					keyText = DeviceInfo.liCurrentLan[33];
 					break;
 				case 164:
-					Text = DeviceInfo.liCurrentLan[35];
+					keyText = DeviceInfo.liCurrentLan[35];
 					break;
 				case 165:
-					Text = "Search";
+					keyText = "Search";
 					break;
 				case 166:
-					Text = "Back";
+					keyText = "Back";
 					break;
 				case 167:
-					Text = "Forward";
+					keyText = "Forward";
 					break;
 				case 168:
-					Text = "Stop";
+					keyText = "Stop";
 					break;
 				case 169:
-					Text = "Refresh";
+					keyText = "Refresh";
 					break;
 				case 170:
-					Text = "Favorites";
+					keyText = "Favorites";
 					break;
 				case 176:
-					Text = DeviceInfo.liCurrentLan[1];
+					keyText = DeviceInfo.liCurrentLan[1];
 					break;
 				case 177:
-					Text = DeviceInfo.liCurrentLan[2];
+					keyText = DeviceInfo.liCurrentLan[2];
 					break;
 				case 178:
-					Text = DeviceInfo.liCurrentLan[3];
+					keyText = DeviceInfo.liCurrentLan[3];
 					break;
 				case 179:
-					Text = DeviceInfo.liCurrentLan[4];
+					keyText = DeviceInfo.liCurrentLan[4];
 					break;
 				case 180:
-					Text = DeviceInfo.liCurrentLan[5];
+					keyText = DeviceInfo.liCurrentLan[5];
 					break;
 				case 181:
-					Text = DeviceInfo.liCurrentLan[6];
+					keyText = DeviceInfo.liCurrentLan[6];
 					break;
 				case 182:
-					Text = DeviceInfo.liCurrentLan[7];
+					keyText = DeviceInfo.liCurrentLan[7];
 					break;
 				case 183:
-					Text = DeviceInfo.liCurrentLan[8];
+					keyText = DeviceInfo.liCurrentLan[8];
 					break;
 				case 184:
-					Text = DeviceInfo.liCurrentLan[9];
+					keyText = DeviceInfo.liCurrentLan[9];
 					break;
 				case 192:
 					isFind = false;
@@ -676,29 +676,29 @@ namespace JALLAVAN
 					{
 						if (DeviceInfo.LinkList[i].ID == entity.UsingData)
 						{
-							Text = DeviceInfo.LinkList[i].Name;
+							keyText = DeviceInfo.LinkList[i].Name;
 							isFind = true;
 						}
 					}
 					if (!isFind)
 					{
-						Text = "无功能";
+						keyText = "无功能";
 					}
 					break;
 				case 255:
 					MacroNameStruct MacroddStruct =
 						MacroNameList.myMacroName.Find((MacroNameStruct s) => s.AddandDelete == 3);
-					Text = MacroddStruct.Name;
+					keyText = MacroddStruct.Name;
 					break;
 				case 254:
 					// CombinedkeyToText builds its text from NormalKey or SpecialKey, so the
 					// stored data byte is copied there first.
 					entity.NormalKey = (byte) entity.UsingData;
-					Text = DeviceInfo._findHidBll.CombinedkeyToText(entity, 0);
+					keyText = DeviceInfo._findHidBll.CombinedkeyToText(entity, 0);
 					break;
 				case 253:
 					entity.SpecialKey = (byte) entity.UsingData;
-					Text = DeviceInfo._findHidBll.CombinedkeyToText(entity, 0);
+					keyText = DeviceInfo._findHidBll.CombinedkeyToText(entity, 0);
 					break;
 				default:
 					// Plain key IDs 1–127 that have no case of their own are shown as a
@@ -706,11 +706,11 @@ namespace JALLAVAN
 					if (KeyID > 0 && KeyID < 128)
 					{
 						entity.SpecialKey = (byte)entity.UsingData;
-						Text = DeviceInfo._findHidBll.CombinedkeyToText(entity, 0);
+						keyText = DeviceInfo._findHidBll.CombinedkeyToText(entity, 0);
 					}
 					break;
 			}
-			return Text;
+			return keyText;
 		}
 		public void Mode()
 		{
