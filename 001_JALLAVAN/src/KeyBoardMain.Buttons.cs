@@ -47,13 +47,13 @@ namespace JALLAVAN
                 // example, a main window at (500, 100) puts the panel at (207, 100).
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
                 int left = MainPoint.X - 293;
-                int Top = MainPoint.Y;
+                int top = MainPoint.Y;
                 if (_LightForm == null)
                 {
                     _LightForm = new LightFrom();                    
                 }
                 _LightForm.StartPosition = FormStartPosition.Manual;
-                _LightForm.Location = new Point(left, Top);
+                _LightForm.Location = new Point(left, top);
                 _LightForm.ShowInTaskbar = false;
                 // The light form is reused, so it is given the device's current light type, speed
                 // and level each time it opens.
@@ -129,9 +129,9 @@ namespace JALLAVAN
                 }
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
                 int left = MainPoint.X - 293;
-                int Top = MainPoint.Y;
+                int top = MainPoint.Y;
                 _ProFileFrom.StartPosition = FormStartPosition.Manual;
-                _ProFileFrom.Location = new Point(left, Top);
+                _ProFileFrom.Location = new Point(left, top);
                 _ProFileFrom.ShowInTaskbar = false;
                 // Syncs the list selection with the profile in use before showing.
                 _ProFileFrom.SetListBoxSelectindex();
@@ -146,7 +146,7 @@ namespace JALLAVAN
         /// </summary>
         public bool ShowTip()
         {
-            bool isappyClick = true;
+            bool proceed = true;
             if (DeviceInfo.IsApply == false)
             {
                 // The prompt texts come from language list entries 116 and 129.
@@ -155,17 +155,17 @@ namespace JALLAVAN
                 Msgtitle frm = new Msgtitle(message, title);
                 if (frm.ShowDialog() == DialogResult.Cancel)
                 {
-                    isappyClick = false;
+                    proceed = false;
                 }
                 else
                 {
-                    isappyClick = true;
+                    proceed = true;
                     DeviceInfo.IsSelectFromMain = true;
                     DeviceInfo.IsApply = true;
                 }
                 frm.Dispose();
             }
-            return isappyClick;
+            return proceed;
         }
         /// <summary>
         /// 按键功能界面
@@ -208,7 +208,7 @@ namespace JALLAVAN
                 }
                 MainPoint = new Point(DeviceInfo.MainX, DeviceInfo.MainY);
                 int left = MainPoint.X - 293;
-                int Top = MainPoint.Y;
+                int top = MainPoint.Y;
                 // The panel is built once and reused. The message filter and the two event
                 // handlers are attached only here, so reopening does not add them twice. comm is
                 // passed only when the form is first built.
@@ -222,7 +222,7 @@ namespace JALLAVAN
                 if ( _KeyFunForm != null)
                 {
                     _KeyFunForm.StartPosition = FormStartPosition.Manual;
-                    _KeyFunForm.Location = new Point(left, Top);
+                    _KeyFunForm.Location = new Point(left, top);
                     _KeyFunForm.ShowInTaskbar = false;
                     _KeyFunForm.Show();
                     _KeyFunForm.BringToFront();
@@ -437,7 +437,7 @@ namespace JALLAVAN
             {
                 padded = Version.ToString();
             }
-            return padded.ToString().Substring(0, 1) + "." + padded.ToString().Substring(1, 1) + "." + padded.ToString().Substring(2, 1);
+            return padded.Substring(0, 1) + "." + padded.Substring(1, 1) + "." + padded.Substring(2, 1);
         }
         /// <summary>
         /// 二代键盘 三个灯光的设置界面

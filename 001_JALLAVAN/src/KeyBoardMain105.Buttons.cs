@@ -147,9 +147,9 @@ namespace JALLAVAN
             if (!DeviceInfo.IsApply)
             {
                 string msg, title;
-                msg = DeviceInfo.liCurrentLan[116];
-                title = DeviceInfo.liCurrentLan[129];
-                Msgtitle from = new Msgtitle(title, msg);
+                title = DeviceInfo.liCurrentLan[116];
+                msg = DeviceInfo.liCurrentLan[129];
+                Msgtitle from = new Msgtitle(msg, title);
                 // Cancel leaves IsApply false, so the next panel switch asks again. Any other
                 // result marks the changes as applied and records that the choice came from the
                 // main window.
@@ -263,9 +263,9 @@ namespace JALLAVAN
         private void ReSet_Click(object sender, EventArgs e)
         {
             string msg, title;
-            msg = DeviceInfo.liCurrentLan[10];
-            title = DeviceInfo.liCurrentLan[117];
-            Msgtitle from = new Msgtitle(title,msg);
+            title = DeviceInfo.liCurrentLan[10];
+            msg = DeviceInfo.liCurrentLan[117];
+            Msgtitle from = new Msgtitle(msg,title);
             // Only OK runs the reset. Any other dialog result leaves the device, the macros and
             // the profile file untouched.
             if (from.ShowDialog() == DialogResult.OK)

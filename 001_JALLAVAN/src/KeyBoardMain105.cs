@@ -311,7 +311,7 @@ namespace JALLAVAN
 			if (MacroNameList.myInfoData.Count > 0)
 			{
 				int i = 0;
-				int Index = 0;
+				int entry = 0;
 				try
 				{
 					// The lists are emptied first so that a second read replaces the assignments
@@ -330,8 +330,8 @@ namespace JALLAVAN
 							);
 						readData.buff1 = Convert.ToByte(MacroNameList.myInfoData[i]);
 						readData.buff2 = Convert.ToByte(MacroNameList.myInfoData[i + 1]);
-						this.SetEntity(Index, readData);
-						Index++;
+						this.SetEntity(entry, readData);
+						entry++;
 						i += 2;
 					}
 				}
